@@ -1,0 +1,609 @@
+using System;
+using System.Windows.Forms;
+using PdfSharp.Drawing.Layout;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
+using PdfSharp.Drawing;
+using System.IO;
+using PdfSharp;
+
+namespace PDFSMPro
+{
+    public partial class Form1 : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Builds one PDF from every entry in files, taking only the even-numbered pages (2, 4, 6,
+        /// …) of each PDF and one page per image, then watermarks every page and saves to
+        /// textBoxSavepath.
+        /// </summary>
+        private void merge4()
+        {
+            try
+            {
+                progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                // The bar advances once per entry in files, so this maximum assumes files and
+                // listView1 hold the same number of entries.
+                this.progressBar1.Maximum = this.listView1.Items.Count;
+                PdfDocument pdf = new PdfDocument();
+                // pos counts the pages already in pdf, so pdf.Pages[pos] is the page just added
+                // for an image; every AddPage must be matched by pos++ to keep it in step.
+                int pos = 0;
+                foreach (String arry in files)
+                {
+                    String extension = null;
+                    // The check is case-insensitive and matches only the end of the path; anything
+                    // not ending in "pdf" is loaded as an image.
+                    extension = arry.ToLower();
+                    if (extension.EndsWith("pdf"))
+                    {
+                        // Import mode is needed so pages can be copied into another document.
+                        PdfDocument pdf1 = PdfReader.Open(@arry, PdfDocumentOpenMode.Import);
+                        // The metadata is set again for each source PDF with the same text-box
+                        // values; the result is the same as setting it once.
+                        pdf.Info.Title = textBoxMTitle.Text;
+                        pdf.Info.Author = textBoxMAuthor.Text;
+                        pdf.Info.Subject = textBoxMSubject.Text;
+                        pdf.Info.Keywords = textBoxMKeywords.Text;
+                        pdf.Info.Creator = "RalvoTec PDF Split & Merge Pro";
+                        pdf.Info.ModificationDate = DateTime.Now;
+                        int count1 = pdf1.PageCount;
+                        // Zero-based index 1, 3, 5 … are page numbers 2, 4, 6 …; a one-page PDF
+                        // adds nothing.
+                        for (int i = 1; i < count1; i += 2)
+                        {
+                            PdfPage oldpage1 = pdf1.Pages[i];
+                            pdf.AddPage(oldpage1);
+                            pos++;
+                        }
+                        progressBar1.Value = progressBar1.Value + 1;
+                    }
+                    else
+                    {
+                        // Each image gets a fresh page at the default size, which is only
+                        // enlarged, never shrunk, to fit it.
+                        PdfPage oldpage1 = pdf.AddPage();
+                        XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
+                        XImage image1 = XImage.FromFile(arry);
+                        double iwidth1 = 0;
+                        double iheight1 = 0;
+                        // Converts pixels to points at 72 points per inch, e.g. 1200 px at 300 dpi
+                        // gives 288 pt. Both sizes are divided by the horizontal resolution.
+                        iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
+                        iheight1 = (image1.PixelHeight * 72) / image1.HorizontalResolution;
+                        // Wider than the page but not taller: widen the page to the image and
+                        // centre it vertically.
+                        if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
+                        {
+                            oldpage1.Width = iwidth1;
+                            gfx1.DrawImage(image1, 0, (oldpage1.Height - iheight1) / 2);
+                        }
+                        else if (iheight1 > oldpage1.Height && iwidth1 < oldpage1.Width)
+                        {
+                            oldpage1.Height = iheight1;
+                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, 0);
+                        }
+                        else if (iwidth1 > oldpage1.Width && iheight1 > oldpage1.Height)
+                        {
+                            oldpage1.Width = iwidth1;
+                            oldpage1.Height = iheight1;
+                            gfx1.DrawImage(image1, 0, 0);
+                        }
+                        else
+                        {
+                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, ((oldpage1.Height - iheight1) / 2));
+                        }
+                        // The graphics must be released before another XGraphics is opened on the
+                        // same page by the watermark pass.
+                        gfx1.Dispose();
+                        progressBar1.Value = progressBar1.Value + 1;
+                        pos++;
+                    }
+                }
+                String text1 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                // The watermark runs after all pages are gathered so imported and image pages are
+                // treated alike.
+                foreach (PdfPage page in pdf.Pages)
+                {
+                    // Append draws over the existing page content instead of replacing it.
+                    XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
+                    XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                    XSize textsize = gfx.MeasureString(text1, font);
+                    // Translate to the centre, rotate, translate back: the rotation turns about
+                    // the page centre rather than the top-left corner.
+                    gfx.TranslateTransform(page.Width / 2, page.Height / 2);
+                    // The angle follows the page diagonal. For a 595 × 842 page, atan(842/595) ≈
+                    // 54.7°, so the text is turned -54.7°; with y pointing down, this makes it
+                    // rise from bottom-left toward top-right.
+                    gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
+                    gfx.TranslateTransform(-page.Width / 2, -page.Height / 2);
+                    XStringFormat textformat = new XStringFormat();
+                    textformat.Alignment = XStringAlignment.Near;
+                    textformat.LineAlignment = XLineAlignment.Near;
+                    XBrush textbrush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
+                    // With Near alignment the point is the text's top-left corner, so subtracting
+                    // half the measured size centres the text on the page before rotation.
+                    gfx.DrawString(text1, font, textbrush, new XPoint((page.Width - textsize.Width) / 2, (page.Height - textsize.Height) / 2), textformat);
+                }
+                // Nothing is written unless every file was read; any exception above skips the
+                // save.
+                pdf.Save(textBoxSavepath.Text);
+                MessageBox.Show("PDF files merged successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+            }
+            catch (Exception ed)
+            {
+                MessageBox.Show("Invalid Command! " + ed.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+
+            }
+        }
+
+        /// <summary>
+        /// Builds one PDF using a per-file page list such as "3,5-7", which yields pages 3, 5, 6
+        /// and 7 (1-based).
+        /// </summary>
+        private void merge5()
+        {
+            try
+            {
+                progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                this.progressBar1.Maximum = this.listView1.Items.Count; 
+                PdfDocument pdf = new PdfDocument();
+                int pos = 0;
+                // lop indexes listView1 in step with files, so both must hold the same entries in
+                // the same order.
+                int lop = 0;
+                foreach (String arry in files)
+                {
+                    string[] a1;
+                    // Page-list priority: the item's own text, then textBoxCustom, then "1-"
+                    // followed by the item's third column as a full range.
+                    if (listView1.Items[lop].Text != "")
+                    {
+                        a1 = listView1.Items[lop].Text.Split(',');
+                    }
+                    else
+                        if (textBoxCustom.Text != "")
+                        {
+                            a1 = textBoxCustom.Text.Split(',');
+                        }
+                        else
+                        {
+                            a1 = System.Convert.ToString("1-" + listView1.Items[lop].SubItems[2].Text).Split(',');
+                        }
+                    String extension = null;
+                    extension = arry.ToLower();
+                    if (extension.EndsWith("pdf"))
+                    {
+                        PdfDocument pdf1 = PdfReader.Open(@arry, PdfDocumentOpenMode.Import);
+                        pdf.Info.Title = textBoxMTitle.Text;
+                        pdf.Info.Author = textBoxMAuthor.Text;
+                        pdf.Info.Subject = textBoxMSubject.Text;
+                        pdf.Info.Keywords = textBoxMKeywords.Text;
+                        pdf.Info.Creator = "RalvoTec PDF Split & Merge Pro";
+                        pdf.Info.ModificationDate = DateTime.Now;
+                        int count1 = pdf1.PageCount;
+                        for (int i = 0; i <= a1.GetUpperBound(0); i++)
+                        {
+                            string[] a2 = null;
+                            // A part with "-" is read as an inclusive start-end range; any other
+                            // part is read as a single page number.
+                            if (a1[i].Contains("-"))
+                            {
+                                a2 = a1[i].Split('-');
+                                // Convert.ToInt32 throws on non-numeric text such as an empty part
+                                // from "3,,5"; the catch below then aborts the merge. A start
+                                // larger than the end adds nothing.
+                                for (int a = System.Convert.ToInt32(a2[0]); a <= System.Convert.ToInt32(a2[1]); a++)
+                                {
+                                    // Page numbers past the end of this PDF are skipped silently;
+                                    // a number of 0 or below gives a negative index and throws.
+                                    if (a <= pdf1.PageCount)
+                                    {
+                                        PdfPage oldpage1 = pdf1.Pages[a - 1];
+                                        pdf.AddPage(oldpage1);
+                                        pos++;
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                if (System.Convert.ToInt32(a1[i]) <= pdf1.PageCount)
+                                {
+                                    PdfPage oldpage1 = pdf1.Pages[System.Convert.ToInt32(a1[i]) - 1];
+                                    pdf.AddPage(oldpage1);
+                                    pos++;
+                                }
+                            }
+                        }
+                        // lop advances in both branches so the next file reads its own list entry.
+                        lop++;
+                        progressBar1.Value = progressBar1.Value + 1;
+                    }
+                    else
+                    {
+                        PdfPage oldpage1 = pdf.AddPage();
+                        XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
+                        XImage image1 = XImage.FromFile(arry);
+                        double iwidth1 = 0;
+                        double iheight1 = 0;
+                        iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
+                        iheight1 = (image1.PixelHeight * 72) / image1.HorizontalResolution;
+                        if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
+                        {
+                            oldpage1.Width = iwidth1;
+                            gfx1.DrawImage(image1, 0, (oldpage1.Height - iheight1) / 2);
+                        }
+                        else if (iheight1 > oldpage1.Height && iwidth1 < oldpage1.Width)
+                        {
+                            oldpage1.Height = iheight1;
+                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, 0);
+                        }
+                        else if (iwidth1 > oldpage1.Width && iheight1 > oldpage1.Height)
+                        {
+                            oldpage1.Width = iwidth1;
+                            oldpage1.Height = iheight1;
+                            gfx1.DrawImage(image1, 0, 0);
+                        }
+                        else
+                        {
+                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, ((oldpage1.Height - iheight1) / 2));
+                        }
+                        gfx1.Dispose();
+                        lop++;
+                        progressBar1.Value = progressBar1.Value + 1;
+                        pos++;
+                    }
+                }
+                String text1 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                foreach (PdfPage page in pdf.Pages)
+                {
+                    XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
+                    XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                    XSize textsize = gfx.MeasureString(text1, font);
+                    gfx.TranslateTransform(page.Width / 2, page.Height / 2);
+                    gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
+                    gfx.TranslateTransform(-page.Width / 2, -page.Height / 2);
+                    XStringFormat textformat = new XStringFormat();
+                    textformat.Alignment = XStringAlignment.Near;
+                    textformat.LineAlignment = XLineAlignment.Near;
+                    XBrush textbrush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
+                    gfx.DrawString(text1, font, textbrush, new XPoint((page.Width - textsize.Width) / 2, (page.Height - textsize.Height) / 2), textformat);
+                }
+                pdf.Save(textBoxSavepath.Text);
+                MessageBox.Show("PDF files merged successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+            }
+            catch (Exception ed)
+            {
+                MessageBox.Show("Invalid Command! " + ed.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+
+            }
+        }
+
+        /// <summary>
+        /// Builds one PDF from the range OR1 to OR2 (1-based, inclusive) of each PDF, keeping only
+        /// odd page numbers.
+        /// </summary>
+        private void merge6()
+        {
+            try
+            {
+                progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                this.progressBar1.Maximum = this.listView1.Items.Count;
+                PdfDocument pdf = new PdfDocument();
+                int pos = 0;
+                foreach (String arry in files)
+                {
+                    String extension = null;
+                    extension = arry.ToLower();
+                    if (extension.EndsWith("pdf"))
+                    {
+                        PdfDocument pdf1 = PdfReader.Open(@arry, PdfDocumentOpenMode.Import);
+                        pdf.Info.Title = textBoxMTitle.Text;
+                        pdf.Info.Author = textBoxMAuthor.Text;
+                        pdf.Info.Subject = textBoxMSubject.Text;
+                        pdf.Info.Keywords = textBoxMKeywords.Text;
+                        pdf.Info.Creator = "RalvoTec PDF Split & Merge Pro";
+                        pdf.Info.ModificationDate = DateTime.Now;
+                        // OR1 - 1 turns the first page number into a zero-based index; the upper
+                        // bound stays exclusive, so OR2 itself is the last page number included.
+                        for (int i = System.Convert.ToInt32(OR1.Value) - 1; i < System.Convert.ToInt32(OR2.Value); i++)
+                        {
+                            // An even zero-based index is an odd page number: index 0, 2, 4 are
+                            // pages 1, 3, 5.
+                            if (i % 2 == 0)
+                            {
+                                // Ranges past the end of the document are clipped here rather than
+                                // rejected.
+                                if (i < pdf1.PageCount)
+                                {
+                                    PdfPage oldpage1 = pdf1.Pages[i];
+                                    pdf.AddPage(oldpage1);
+                                    pos++;
+                                }
+                            }
+                        }
+                        progressBar1.Value = progressBar1.Value + 1;
+                    }
+                    else
+                    {
+                        PdfPage oldpage1 = pdf.AddPage();
+                        XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
+                        XImage image1 = XImage.FromFile(arry);
+                        double iwidth1 = 0;
+                        double iheight1 = 0;
+                        iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
+                        iheight1 = (image1.PixelHeight * 72) / image1.HorizontalResolution;
+                        if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
+                        {
+                            oldpage1.Width = iwidth1;
+                            gfx1.DrawImage(image1, 0, (oldpage1.Height - iheight1) / 2);
+                        }
+                        else if (iheight1 > oldpage1.Height && iwidth1 < oldpage1.Width)
+                        {
+                            oldpage1.Height = iheight1;
+                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, 0);
+                        }
+                        else if (iwidth1 > oldpage1.Width && iheight1 > oldpage1.Height)
+                        {
+                            oldpage1.Width = iwidth1;
+                            oldpage1.Height = iheight1;
+                            gfx1.DrawImage(image1, 0, 0);
+                        }
+                        else
+                        {
+                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, ((oldpage1.Height - iheight1) / 2));
+                        }
+                        gfx1.Dispose();
+                        progressBar1.Value = progressBar1.Value + 1;
+                        pos++;
+                    }
+                }
+                String text1 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                foreach (PdfPage page in pdf.Pages)
+                {
+                    XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
+                    XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                    XSize textsize = gfx.MeasureString(text1, font);
+                    gfx.TranslateTransform(page.Width / 2, page.Height / 2);
+                    gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
+                    gfx.TranslateTransform(-page.Width / 2, -page.Height / 2);
+                    XStringFormat textformat = new XStringFormat();
+                    textformat.Alignment = XStringAlignment.Near;
+                    textformat.LineAlignment = XLineAlignment.Near;
+                    XBrush textbrush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
+                    gfx.DrawString(text1, font, textbrush, new XPoint((page.Width - textsize.Width) / 2, (page.Height - textsize.Height) / 2), textformat);
+                }
+                pdf.Save(textBoxSavepath.Text);
+                MessageBox.Show("PDF files merged successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+            }
+            catch (Exception ed)
+            {
+                MessageBox.Show("Invalid Command! " + ed.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+
+            }
+        }
+
+        /// <summary>
+        /// Same as the odd-page range merge but from ER1 to ER2, keeping even page numbers.
+        /// </summary>
+        private void merge7()
+        {
+            try
+            {
+                progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                this.progressBar1.Maximum = this.listView1.Items.Count;
+                PdfDocument pdf = new PdfDocument();
+                int pos = 0;
+                foreach (String arry in files)
+                {
+                    String extension = null;
+                    extension = arry.ToLower();
+                    if (extension.EndsWith("pdf"))
+                    {
+                        PdfDocument pdf1 = PdfReader.Open(@arry, PdfDocumentOpenMode.Import);
+                        pdf.Info.Title = textBoxMTitle.Text;
+                        pdf.Info.Author = textBoxMAuthor.Text;
+                        pdf.Info.Subject = textBoxMSubject.Text;
+                        pdf.Info.Keywords = textBoxMKeywords.Text;
+                        pdf.Info.Creator = "RalvoTec PDF Split & Merge Pro";
+                        pdf.Info.ModificationDate = DateTime.Now;
+                        for (int i = System.Convert.ToInt32(ER1.Value) - 1; i < System.Convert.ToInt32(ER2.Value); i++)
+                        {
+                            // An odd zero-based index is an even page number: index 1, 3 are pages
+                            // 2, 4.
+                            if (i % 2 != 0)
+                            {
+                                if (i < pdf1.PageCount)
+                                {
+                                    PdfPage oldpage1 = pdf1.Pages[i];
+                                    pdf.AddPage(oldpage1);
+                                    pos++;
+                                }
+                            }
+                        }
+                        progressBar1.Value = progressBar1.Value + 1;
+                    }
+                    else
+                    {
+                        PdfPage oldpage1 = pdf.AddPage();
+                        XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
+                        XImage image1 = XImage.FromFile(arry);
+                        double iwidth1 = 0;
+                        double iheight1 = 0;
+                        iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
+                        iheight1 = (image1.PixelHeight * 72) / image1.HorizontalResolution;
+                        if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
+                        {
+                            oldpage1.Width = iwidth1;
+                            gfx1.DrawImage(image1, 0, (oldpage1.Height - iheight1) / 2);
+                        }
+                        else if (iheight1 > oldpage1.Height && iwidth1 < oldpage1.Width)
+                        {
+                            oldpage1.Height = iheight1;
+                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, 0);
+                        }
+                        else if (iwidth1 > oldpage1.Width && iheight1 > oldpage1.Height)
+                        {
+                            oldpage1.Width = iwidth1;
+                            oldpage1.Height = iheight1;
+                            gfx1.DrawImage(image1, 0, 0);
+                        }
+                        else
+                        {
+                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, ((oldpage1.Height - iheight1) / 2));
+                        }
+                        gfx1.Dispose();
+                        progressBar1.Value = progressBar1.Value + 1;
+                        pos++;
+                    }
+                }
+                String text1 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                foreach (PdfPage page in pdf.Pages)
+                {
+                    XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
+                    XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                    XSize textsize = gfx.MeasureString(text1, font);
+                    gfx.TranslateTransform(page.Width / 2, page.Height / 2);
+                    gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
+                    gfx.TranslateTransform(-page.Width / 2, -page.Height / 2);
+                    XStringFormat textformat = new XStringFormat();
+                    textformat.Alignment = XStringAlignment.Near;
+                    textformat.LineAlignment = XLineAlignment.Near;
+                    XBrush textbrush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
+                    gfx.DrawString(text1, font, textbrush, new XPoint((page.Width - textsize.Width) / 2, (page.Height - textsize.Height) / 2), textformat);
+                }
+                pdf.Save(textBoxSavepath.Text);
+                MessageBox.Show("PDF files merged successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+            }
+            catch (Exception ed)
+            {
+                MessageBox.Show("Invalid Command! " + ed.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+
+            }
+        }
+
+        /// <summary>
+        /// Splits every PDF in files into parts of AR pages, each watermarked and saved as a
+        /// separate file.
+        /// </summary>
+        private void Split1()
+        {
+            try
+            {
+                progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                this.progressBar1.Maximum = this.listView1.Items.Count; 
+                foreach (String spt in files)
+                {
+                    PdfDocument pdf = PdfReader.Open(@spt, PdfDocumentOpenMode.Import);
+                    String name = Path.GetFileNameWithoutExtension(@spt);
+                    int i = 0;
+                    // j is the zero-based first page of each part; with AR = 5 and 12 pages, parts
+                    // start at 0, 5 and 10, and the last holds only two pages.
+                    for (int j = 0; j < pdf.PageCount; j += System.Convert.ToInt32(AR.Value))
+                    {
+                        PdfDocument spt1 = new PdfDocument();
+                        // Version 12 stands for PDF 1.2; parts are never written below it but keep
+                        // a higher source version.
+                        if (pdf.Version < 12)
+                        {
+                            spt1.Version = 12;
+                        }
+                        else
+                        {
+                            spt1.Version = pdf.Version;
+                        }
+                        spt1.Info.Creator = pdf.Info.Creator;
+                        // When checked, each part keeps the source document's metadata; otherwise
+                        // the text-box values are used for every part.
+                        if (checkBoxMeta.Checked == true)
+                        {
+                            spt1.Info.Title = pdf.Info.Title;
+                            spt1.Info.Author = pdf.Info.Author;
+                            spt1.Info.Subject = pdf.Info.Subject;
+                            spt1.Info.Keywords = pdf.Info.Keywords;
+                        }
+                        else
+                        {
+                            spt1.Info.Title = textBoxMTitle.Text;
+                            spt1.Info.Author = textBoxMAuthor.Text;
+                            spt1.Info.Subject = textBoxMSubject.Text;
+                            spt1.Info.Keywords = textBoxMKeywords.Text;
+                        }
+                        spt1.Info.ModificationDate = DateTime.Now;
+                        for (i = j; i < j + System.Convert.ToInt32(AR.Value); i++)
+                        {
+                            // Stops the last, shorter part from reading past the end of the
+                            // document.
+                            if (i < pdf.PageCount)
+                            {
+                                spt1.AddPage(pdf.Pages[i]);
+                            }
+                        }
+                        String text1 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                        foreach (PdfPage page in spt1.Pages)
+                        {
+                            XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
+                            XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                            XSize textsize = gfx.MeasureString(text1, font);
+                            gfx.TranslateTransform(page.Width / 2, page.Height / 2);
+                            gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
+                            gfx.TranslateTransform(-page.Width / 2, -page.Height / 2);
+                            XStringFormat textformat = new XStringFormat();
+                            textformat.Alignment = XStringAlignment.Near;
+                            textformat.LineAlignment = XLineAlignment.Near;
+                            XBrush textbrush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
+                            gfx.DrawString(text1, font, textbrush, new XPoint((page.Width - textsize.Width) / 2, (page.Height - textsize.Height) / 2), textformat);
+                        }
+                        if (checkBox3.Checked == true)
+                        {
+                            // CreateDirectory does nothing if the folder already exists, so
+                            // repeated runs into the same folder do not fail here.
+                            Directory.CreateDirectory(textBoxSavepath.Text + "\\" + name);
+                            // Parts are named by their first 1-based page number, e.g.
+                            // report_1.pdf, report_6.pdf, report_11.pdf; an existing file with the
+                            // same name is overwritten by Save.
+                            spt1.Save(textBoxSavepath.Text + "\\" + name + "\\" + string.Format("{0}_{1}.pdf", name, (j + 1).ToString()));
+                        }
+                        else
+                        {
+                            spt1.Save(textBoxSavepath.Text + "\\" + string.Format("{0}_{1}.pdf", name, (j + 1).ToString()));
+                        }
+                        i = 0;
+                    }
+                    // The bar advances once per source file, not per part.
+                    progressBar1.Value = progressBar1.Value + 1;
+                }
+                MessageBox.Show("PDF files splitted successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+            }
+            catch (Exception ed)
+            {
+                MessageBox.Show("Invalid Command! " + ed.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+
+            }
+        }
+    }
+}

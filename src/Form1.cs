@@ -1,0 +1,867 @@
+namespace PDFSMPro
+{
+    using System;
+    using System.Diagnostics;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using System.Text;
+    using System.Security.Cryptography;
+    using PdfSharp;
+    using PdfSharp.Drawing;
+    using PdfSharp.Drawing.Layout;
+    using PdfSharp.Pdf;
+    using PdfSharp.Pdf.IO;
+
+    public partial class Form1 : System.Windows.Forms.Form
+    {
+        // Fields
+        public System.Drawing.Point mousePoint;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.Button buttonBack;
+        private System.Windows.Forms.Button buttonNext;
+        private System.Windows.Forms.Button buttonExit;
+        private System.Windows.Forms.RadioButton radioRemove;
+        private System.Windows.Forms.RadioButton radioSplit;
+        private System.Windows.Forms.RadioButton radioMerge;
+        private System.Windows.Forms.Button BtnRemoveAll;
+        private System.Windows.Forms.Button buttonDown;
+        private System.Windows.Forms.Button buttonUp;
+        private System.Windows.Forms.Button BtnRemove;
+        private System.Windows.Forms.ListView listView1;
+        private System.Windows.Forms.ColumnHeader columnHeader1;
+        private System.Windows.Forms.ColumnHeader columnHeader2;
+        private System.Windows.Forms.ColumnHeader columnHeader3;
+        private System.Windows.Forms.ColumnHeader columnHeader4;
+        private System.Windows.Forms.Button buttonAddFolder;
+        private System.Windows.Forms.Button buttonAddFiles;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox textBoxMSubject;
+        private System.Windows.Forms.TextBox textBoxMKeywords;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.TextBox textBoxMAuthor;
+        private System.Windows.Forms.TextBox textBoxMTitle;
+        private System.Windows.Forms.Button buttonStart;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.RadioButton RBPrange;
+        private System.Windows.Forms.RadioButton RBPall;
+        private System.Windows.Forms.TextBox textBoxCustom;
+        private System.Windows.Forms.RadioButton RBcustom;
+        private System.Windows.Forms.RadioButton RBeven;
+        private System.Windows.Forms.RadioButton RBodd;
+        private System.Windows.Forms.TextBox textBoxSavepath;
+        private System.Windows.Forms.Button buttonSaveBrowse;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.CheckBox checkBox2;
+        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.NumericUpDown OR2;
+        private System.Windows.Forms.NumericUpDown OR1;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.NumericUpDown ER2;
+        private System.Windows.Forms.NumericUpDown ER1;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.NumericUpDown PR;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.NumericUpDown AR;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.NumericUpDown R2;
+        private System.Windows.Forms.NumericUpDown R1;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.ProgressBar progressBar1;
+        private System.Windows.Forms.CheckBox checkBox3;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.RadioButton radioAppend;
+        private System.Windows.Forms.GroupBox groupBoxFix;
+        private System.Windows.Forms.Button buttonBrowseFix;
+        private System.Windows.Forms.TextBox textBoxFix;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.RadioButton radioPrefix;
+        private System.Windows.Forms.RadioButton radioPostfix;
+        private System.Windows.Forms.OpenFileDialog openFileDialog2;
+        private System.Windows.Forms.Button buttonView;
+        private System.Windows.Forms.RadioButton radioAppendImage;
+        private System.Windows.Forms.GroupBox groupBoxAppendImg;
+        private System.Windows.Forms.RadioButton radioPrependImg;
+        private System.Windows.Forms.RadioButton radioAppendImg;
+        private System.Windows.Forms.Button buttonImgBrowse;
+        private System.Windows.Forms.TextBox textBoxImg;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.OpenFileDialog openFileDialog3;
+        private System.Windows.Forms.ColumnHeader columnHeader5;
+        private System.Windows.Forms.CheckBox checkBoxIncludeImg;
+        private System.Windows.Forms.PictureBox pictureBoxMerge;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.PictureBox pictureBoxSplit;
+        private System.Windows.Forms.PictureBox pictureBoxRemove;
+        private System.Windows.Forms.PictureBox pictureBoxAppPDF;
+        private System.Windows.Forms.PictureBox pictureBoxAppImg;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.CheckBox checkBoxMeta;
+        private System.Windows.Forms.Button buttonHelp;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem openToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem removeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moveUpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moveDownToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem setPageRangeToolStripMenuItem;
+        /// <summary>
+        /// The cipher helpers below read these two fields on every call, so changing either one
+        /// changes every value they produce and every value they can read back.
+        /// </summary>
+        private byte[] lbtVector = new byte[] { 0, 0, 0, 0, 0, 0, 0, 0 };
+        private string lscryptoKey = "CRYPTO_KEY_PLACEHOLDER";
+        public string PDFFilePath = "";
+        public int nextCount = 0;
+        public string[] files = null;
+        public string[] PwdArr = null;
+        private System.ComponentModel.IContainer components = null;
+
+        // Methods
+        public Form1()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// Encrypts an ASCII string with TripleDES and returns Base64. The key is the MD5 hash of
+        /// the key string, which gives 16 bytes, a size TripleDES accepts.
+        /// </summary>
+        public string Eecrypts(string sInputVal)
+        {
+            TripleDESCryptoServiceProvider provider = new TripleDESCryptoServiceProvider();
+            MD5CryptoServiceProvider provider2 = new MD5CryptoServiceProvider();
+            // ASCII encoding turns any non-ASCII character into '?', so such input does not come
+            // back unchanged from Decrypts.
+            byte[] bytes = Encoding.ASCII.GetBytes(sInputVal);
+            provider.Key = provider2.ComputeHash(Encoding.ASCII.GetBytes(this.lscryptoKey));
+            provider.IV = this.lbtVector;
+            return Convert.ToBase64String(provider.CreateEncryptor().TransformFinalBlock(bytes, 0, bytes.Length));
+        }
+
+        /// <summary>
+        /// Reverses Eecrypts. It needs the same key string and vector. Input that is not valid
+        /// Base64, or was encrypted with another key, throws instead of returning text.
+        /// </summary>
+        public string Decrypts(string oQueryString)
+        {
+            TripleDESCryptoServiceProvider provider = new TripleDESCryptoServiceProvider();
+            MD5CryptoServiceProvider provider2 = new MD5CryptoServiceProvider();
+            byte[] buffer = Convert.FromBase64String(oQueryString);
+            provider.Key = provider2.ComputeHash(Encoding.ASCII.GetBytes(this.lscryptoKey));
+            provider.IV = this.lbtVector;
+            return Encoding.ASCII.GetString(provider.CreateDecryptor().TransformFinalBlock(buffer, 0, buffer.Length));
+        }
+
+        /// <summary>
+        /// Moves the wizard forward one step. nextCount holds the step: 0 is the mode choice, 1 is
+        /// the file list, 2 is the options panel.
+        /// </summary>
+        private void buttonNext_Click(object sender, System.EventArgs e)
+        {
+            // If any listed file is a PDF, the custom-pages choice is selected and its text box is
+            // cleared and locked. The text box is enabled only when the loop finds no PDF before
+            // reaching an image. The break stops at the first PDF, so an image listed after it
+            // cannot re-enable the box.
+            for (int i = 0; i < this.listView1.Items.Count; i++)
+            {
+                if ((this.listView1.Items[i].Text != "") && (this.listView1.Items[i].SubItems[3].Text.ToUpper() == "PDF"))
+                {
+                    this.RBcustom.Checked = true;
+                    this.textBoxCustom.Text = "";
+                    this.textBoxCustom.Enabled = false;
+                    break;
+                }
+                this.textBoxCustom.Enabled = true;
+            }
+            // The counter is raised before validation, and every rejected step lowers it again so
+            // the user stays on the file list.
+            this.nextCount++;
+            this.buttonBack.Enabled = true;
+            if (this.nextCount != 1)
+            {
+                if (this.nextCount == 2)
+                {
+                    if (this.listView1.Items.Count < 1)
+                    {
+                        System.Windows.Forms.MessageBox.Show("Please add file(s) to process.", "Alert!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                        this.nextCount--;
+                    }
+                    else if (this.listView1.Items.Count > 10)
+                    {
+                        System.Windows.Forms.MessageBox.Show("This is evaluation copy of PDF Split & Merge Pro. You can not process more than 10 files at once.", "Alert!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                        this.nextCount--;
+                    }
+                    else
+                    {
+                        int count = 0;
+                        for (int i = 0; i < this.listView1.Items.Count; i++)
+                        {
+                            // Column 2 holds a status text. One "Error" row is enough to block the
+                            // step.
+                            if (this.listView1.Items[i].SubItems[2].Text == "Error")
+                            {
+                                count = 1;
+                            }
+                        }
+                        if (count == 1)
+                        {
+                            System.Windows.Forms.MessageBox.Show("An error occured. Please remove error file(s).", "Alert!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                            this.nextCount--;
+                        }
+                        else
+                        {
+                            this.groupBox1.Visible = false;
+                            this.groupBox2.Visible = false;
+                            this.groupBox3.Visible = true;
+                            // Next stays disabled on the last step. The run is started from
+                            // buttonStart, and Back re-enables Next.
+                            this.buttonNext.Enabled = false;
+                            count = 0;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                this.groupBox1.Visible = false;
+                this.groupBox2.Visible = true;
+                this.groupBox3.Visible = false;
+            }
+        }
+
+        private void buttonExit_Click(object sender, System.EventArgs e)
+        {
+            System.Windows.Forms.Application.Exit();
+        }
+
+        /// <summary>
+        /// Closing the form opens the purchase page in the default browser and then ends the
+        /// application.
+        /// </summary>
+        private void Form1_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        {
+            Process.Start("http://www.shop.example/pdf/buy-ralvotec-pdf-split-merge-pro-full-version.asp");
+            System.Windows.Forms.Application.Exit();
+        }
+
+        /// <summary>
+        /// Steps back once, the reverse of buttonNext_Click. Back is disabled again on step 0 so
+        /// nextCount cannot go below zero.
+        /// </summary>
+        private void buttonBack_Click(object sender, System.EventArgs e)
+        {
+            this.nextCount--;
+            this.buttonNext.Enabled = true;
+            if (this.nextCount == 0)
+            {
+                this.groupBox1.Visible = true;
+                this.groupBox2.Visible = false;
+                this.groupBox3.Visible = false;
+                this.buttonBack.Enabled = false;
+            }
+            else if (this.nextCount == 1)
+            {
+                this.groupBox1.Visible = false;
+                this.groupBox2.Visible = true;
+                this.groupBox3.Visible = false;
+            }
+        }
+
+        private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (this.checkBox1.Checked)
+            {
+                this.panel1.Enabled = true;
+            }
+            else
+            {
+                this.panel1.Enabled = false;
+            }
+        }
+
+        private void checkBox2_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (this.checkBox2.Checked)
+            {
+                this.panel2.Enabled = true;
+            }
+            else
+            {
+                this.panel2.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Remove mode cannot use "all pages", because that would leave nothing. It is disabled and
+        /// the range choice is forced. Leaving the mode restores "all pages" as the default.
+        /// </summary>
+        private void radioRemove_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (this.radioRemove.Checked)
+            {
+                this.RBPall.Enabled = false;
+                this.RBPrange.Checked = true;
+                this.RBPall.Text = "Process all pages";
+                this.RBPrange.Text = "Remove by page range";
+                this.RBodd.Text = "Remove Odd pages";
+                this.RBeven.Text = "Remove Even pages";
+                this.RBcustom.Text = "Remove Custom pages";
+                this.pictureBoxMerge.Visible = false;
+                this.pictureBoxSplit.Visible = false;
+                this.pictureBoxRemove.Visible = true;
+                this.pictureBoxAppPDF.Visible = false;
+                this.pictureBoxAppImg.Visible = false; 
+            
+            }
+            else
+            {
+                this.RBPall.Enabled = true;
+                this.RBPall.Checked = true;
+            }
+        }
+
+        /// <summary>
+        /// Split mode shows its extra panels and turns on checkBox3. Leaving the mode clears and
+        /// disables the checkbox so its state cannot affect other modes.
+        /// </summary>
+        private void radioSplit_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (this.radioSplit.Checked)
+            {
+                this.panel3.Visible = true;
+                this.panel4.Visible = true;
+                this.checkBox3.Enabled = true;
+                this.checkBox3.Checked = true;
+                this.RBPall.Text = "Split all pages";
+                this.RBPrange.Text = "Split by page range";
+                this.RBodd.Text = "Split Odd pages";
+                this.RBeven.Text = "Split Even pages";
+                this.RBcustom.Text = "Split Custom pages";
+                this.pictureBoxMerge.Visible = false;
+                this.pictureBoxSplit.Visible = true;
+                this.pictureBoxRemove.Visible = false;
+                this.pictureBoxAppPDF.Visible = false;
+                this.pictureBoxAppImg.Visible = false; 
+            
+            }
+            else
+            {
+                this.panel3.Visible = false;
+                this.panel4.Visible = false;
+                this.checkBox3.Checked = false;
+                this.checkBox3.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Builds two parallel arrays from the list: files from column 4 and PwdArr from column 0,
+        /// matched by row index. Then it sends the work to the handler for the chosen mode and page
+        /// option.
+        /// </summary>
+        private void buttonStart_Click(object sender, System.EventArgs e)
+        {
+            string items = "";
+            string fileNames = "";
+            string pwdNames = "";
+            int count = 0;
+            while (count < this.listView1.Items.Count)
+            {
+                items = this.listView1.Items[count].SubItems[4].Text;
+                // The first row starts each string and later rows are joined with commas. The
+                // Split calls below depend on that separator, so a comma inside a value would
+                // break the row-to-index match.
+                if (fileNames == "")
+                {
+                    fileNames = items;
+                    pwdNames = this.listView1.Items[count].SubItems[0].Text;
+                }
+                else
+                {
+                    fileNames = fileNames + "," + items;
+                    pwdNames = pwdNames + "," + this.listView1.Items[count].SubItems[0].Text;
+                }
+                count++;
+            }
+            char[] separator = new char[] { ',' };
+            this.PwdArr = pwdNames.Split(separator);
+            separator = new char[] { ',' };
+            this.files = fileNames.Split(separator);
+            if (this.radioMerge.Checked)
+            {
+                if (this.RBPall.Checked)
+                {
+                    this.merge1();
+                }
+                else if (this.RBPrange.Checked)
+                {
+                    this.merge2();
+                }
+                else if (this.RBodd.Checked)
+                {
+                    // For odd and even pages, checkBox1 or checkBox2 picks the variant that uses
+                    // the range on panel1 or panel2, which those checkboxes enable.
+                    if (this.checkBox1.Checked)
+                    {
+                        this.merge6();
+                    }
+                    else
+                    {
+                        this.merge3();
+                    }
+                }
+                else if (this.RBeven.Checked)
+                {
+                    if (this.checkBox2.Checked)
+                    {
+                        this.merge7();
+                    }
+                    else
+                    {
+                        this.merge4();
+                    }
+                }
+                else if (this.RBcustom.Checked)
+                {
+                    this.merge5();
+                }
+            }
+            else if (this.radioSplit.Checked)
+            {
+                if (this.RBPall.Checked)
+                {
+                    this.Split1();
+                }
+                else if (this.RBPrange.Checked)
+                {
+                    this.Split2();
+                }
+                else if (this.RBodd.Checked)
+                {
+                    if (this.checkBox1.Checked)
+                    {
+                        this.Split4();
+                    }
+                    else
+                    {
+                        this.Split3();
+                    }
+                }
+                else if (this.RBeven.Checked)
+                {
+                    if (this.checkBox2.Checked)
+                    {
+                        this.Split6();
+                    }
+                    else
+                    {
+                        this.Split5();
+                    }
+                }
+                else if (this.RBcustom.Checked)
+                {
+                    this.Split7();
+                }
+            }
+            else if (this.radioRemove.Checked)
+            {
+                // With "all pages" selected, remove mode does nothing. The mode handler disables
+                // that choice anyway.
+                if (!this.RBPall.Checked)
+                {
+                    if (this.RBPrange.Checked)
+                    {
+                        this.Remove1();
+                    }
+                    else if (this.RBodd.Checked)
+                    {
+                        if (this.checkBox1.Checked)
+                        {
+                            this.Remove3();
+                        }
+                        else
+                        {
+                            this.Remove2();
+                        }
+                    }
+                    else if (this.RBeven.Checked)
+                    {
+                        if (this.checkBox2.Checked)
+                        {
+                            this.Remove5();
+                        }
+                        else
+                        {
+                            this.Remove4();
+                        }
+                    }
+                    else if (this.RBcustom.Checked)
+                    {
+                        this.Remove6();
+                    }
+                }
+            }
+            else if (this.radioAppend.Checked)
+            {
+                if (this.radioPrefix.Checked)
+                {
+                    this.PrependPDF();
+                }
+                else if (this.radioPostfix.Checked)
+                {
+                    this.AppendPDF();
+                }
+            }
+            else if (this.radioAppendImage.Checked)
+            {
+                if (this.radioPrependImg.Checked)
+                {
+                    this.PrependImage();
+                }
+                else if (this.radioAppendImg.Checked)
+                {
+                    this.AppendImage();
+                }
+            }
+        }
+        //merge methods
+        private void merge1()
+        {
+            try
+            {
+                this.progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                // The progress bar steps once per file, not per page, so its maximum is the file
+                // count.
+                this.progressBar1.Maximum = this.listView1.Items.Count;
+                PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
+                int num = 0;
+                foreach (string str in this.files)
+                {
+                    string str2 = null;
+                    // Files are told apart only by a case-insensitive "pdf" ending. Any other file
+                    // is loaded as an image.
+                    str2 = str.ToLower();
+                    if (str2.EndsWith("pdf"))
+                    {
+                        // Import mode is needed so pages can be copied into another document.
+                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(str, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+                        // The metadata is written again for each PDF. The last write wins, and the
+                        // values do not depend on the source file.
+                        document.Info.Title = this.textBoxMTitle.Text;
+                        document.Info.Author = this.textBoxMAuthor.Text;
+                        document.Info.Subject = this.textBoxMSubject.Text;
+                        document.Info.Keywords = this.textBoxMKeywords.Text;
+                        document.Info.Creator = "RalvoTec PDF Split & Merge Pro";
+                        document.Info.ModificationDate = DateTime.Now;
+                        int pageCount = document2.PageCount;
+                        for (int i = 0; i < pageCount; i++)
+                        {
+                            PdfSharp.Pdf.PdfPage page = document2.Pages[i];
+                            document.AddPage(page);
+                            num++;
+                        }
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                    }
+                    else
+                    {
+                        // num counts every page added so far, so Pages[num] is the page just
+                        // created. num must rise on both branches or later images would draw onto
+                        // an earlier page.
+                        PdfSharp.Pdf.PdfPage page2 = document.AddPage();
+                        PdfSharp.Drawing.XGraphics graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[num]);
+                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
+                        double width = 0.0;
+                        double height = 0.0;
+                        // 0x48 is 72, the number of PDF points per inch. For example, 1200 px at
+                        // 300 dpi gives 1200 × 72 / 300 = 288 pt.
+                        width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 0x48) / image.HorizontalResolution;
+                        // The page keeps its default size unless the image is larger in a
+                        // dimension. In that case the page grows to the image size on that axis,
+                        // and the image is centred on the other axis.
+                        if ((width > page2.Width) && (height < page2.Height))
+                        {
+                            page2.Width = width;
+                            graphics.DrawImage(image, 0.0, (page2.Height - height) / 2.0);
+                        }
+                        else if ((height > page2.Height) && (width < page2.Width))
+                        {
+                            page2.Height = height;
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, 0.0);
+                        }
+                        else if ((width > page2.Width) && (height > page2.Height))
+                        {
+                            page2.Width = width;
+                            page2.Height = height;
+                            graphics.DrawImage(image, 0, 0);
+                        }
+                        else
+                        {
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, (page2.Height - height) / 2.0);
+                        }
+                        graphics.Dispose();
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                        num++;
+                    }
+                }
+                // The watermark is drawn only after all pages are added, so imported pages and
+                // image pages both get it. Append mode draws over the existing page content.
+                string text = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                foreach (PdfSharp.Pdf.PdfPage page2 in document.Pages)
+                {
+                    PdfSharp.Drawing.XGraphics graphics2 = PdfSharp.Drawing.XGraphics.FromPdfPage(page2, PdfSharp.Drawing.XGraphicsPdfPageOptions.Append);
+                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyle.Bold);
+                    PdfSharp.Drawing.XSize size2 = graphics2.MeasureString(text, font);
+                    graphics2.TranslateTransform(page2.Width / 2.0, page2.Height / 2.0);
+                    // Rotates the text along the page diagonal. For a 595 × 842 pt page,
+                    // atan(842/595) ≈ 54.7°, and the minus sign makes the text rise from
+                    // bottom-left toward top-right. Translating to the centre first and back
+                    // afterwards makes the rotation turn about the page centre.
+                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / 3.1415926535897931);
+                    graphics2.TranslateTransform(-page2.Width / 2.0, -page2.Height / 2.0);
+                    PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
+                    format.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
+                    format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
+                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(0xff, 0, 0, 0));
+                    // Near alignment makes the point the text's top-left corner. Taking half the
+                    // measured size off the page centre centres the string.
+                    graphics2.DrawString(text, font, brush, new PdfSharp.Drawing.XPoint((page2.Width - size2.Width) / 2.0, (page2.Height - size2.Height) / 2.0), format);
+                }
+                document.Save(this.textBoxSavepath.Text);
+                System.Windows.Forms.MessageBox.Show("PDF files merged successfully.", "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+            catch (Exception exception)
+            {
+                System.Windows.Forms.MessageBox.Show("Invalid Command! " + exception.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Same as merge1, but from each PDF it takes only pages R1 to R2, counted from 1 and both
+        /// ends included. Images are still added whole.
+        /// </summary>
+        private void merge2()
+        {
+            try
+            {
+                this.progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                this.progressBar1.Maximum = this.listView1.Items.Count;
+                PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
+                int num = 0;
+                foreach (string str in this.files)
+                {
+                    string str2 = null;
+                    str2 = str.ToLower();
+                    if (str2.EndsWith("pdf"))
+                    {
+                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(str, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+                        document.Info.Title = this.textBoxMTitle.Text;
+                        document.Info.Author = this.textBoxMAuthor.Text;
+                        document.Info.Subject = this.textBoxMSubject.Text;
+                        document.Info.Keywords = this.textBoxMKeywords.Text;
+                        document.Info.Creator = "RalvoTec PDF Split & Merge Pro";
+                        document.Info.ModificationDate = DateTime.Now;
+                        int pageCount = document2.PageCount;
+                        // R1 is changed to a 0-based index and R2 is used as an exclusive bound.
+                        // For example, R1=3 and R2=5 give indexes 2 to 4, which are pages 3, 4 and
+                        // 5.
+                        for (int i = Convert.ToInt32(decimal.Subtract(this.R1.Value, new decimal(1))); i < Convert.ToInt32(this.R2.Value); i++)
+                        {
+                            // Indexes past the end of a shorter PDF are skipped, so a range larger
+                            // than a file adds only the pages that exist. If R1 is greater than
+                            // R2, no pages are added.
+                            if (i < document2.PageCount)
+                            {
+                                PdfSharp.Pdf.PdfPage page = document2.Pages[i];
+                                document.AddPage(page);
+                                num++;
+                            }
+                        }
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                    }
+                    else
+                    {
+                        PdfSharp.Pdf.PdfPage page2 = document.AddPage();
+                        PdfSharp.Drawing.XGraphics graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[num]);
+                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
+                        double width = 0.0;
+                        double height = 0.0;
+                        width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 0x48) / image.HorizontalResolution;
+                        if ((width > page2.Width) && (height < page2.Height))
+                        {
+                            page2.Width = width;
+                            graphics.DrawImage(image, 0.0, (page2.Height - height) / 2.0);
+                        }
+                        else if ((height > page2.Height) && (width < page2.Width))
+                        {
+                            page2.Height = height;
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, 0.0);
+                        }
+                        else if ((width > page2.Width) && (height > page2.Height))
+                        {
+                            page2.Width = width;
+                            page2.Height = height;
+                            graphics.DrawImage(image, 0, 0);
+                        }
+                        else
+                        {
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, (page2.Height - height) / 2.0);
+                        }
+                        graphics.Dispose();
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                        num++;
+                    }
+                }
+                string text = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                foreach (PdfSharp.Pdf.PdfPage page2 in document.Pages)
+                {
+                    PdfSharp.Drawing.XGraphics graphics2 = PdfSharp.Drawing.XGraphics.FromPdfPage(page2, PdfSharp.Drawing.XGraphicsPdfPageOptions.Append);
+                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyle.Bold);
+                    PdfSharp.Drawing.XSize size2 = graphics2.MeasureString(text, font);
+                    graphics2.TranslateTransform(page2.Width / 2.0, page2.Height / 2.0);
+                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / 3.1415926535897931);
+                    graphics2.TranslateTransform(-page2.Width / 2.0, -page2.Height / 2.0);
+                    PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
+                    format.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
+                    format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
+                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(0xff, 0, 0, 0));
+                    graphics2.DrawString(text, font, brush, new PdfSharp.Drawing.XPoint((page2.Width - size2.Width) / 2.0, (page2.Height - size2.Height) / 2.0), format);
+                }
+                document.Save(this.textBoxSavepath.Text);
+                System.Windows.Forms.MessageBox.Show("PDF files merged successfully.", "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+            catch (Exception exception)
+            {
+                System.Windows.Forms.MessageBox.Show("Invalid Command! " + exception.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Same as merge1, but from each PDF it takes only the odd pages, counted from 1. Images
+        /// are still added whole.
+        /// </summary>
+        private void merge3()
+        {
+            try
+            {
+                this.progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                this.progressBar1.Maximum = this.listView1.Items.Count;
+                PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
+                int num = 0;
+                foreach (string str in this.files)
+                {
+                    string str2 = null;
+                    str2 = str.ToLower();
+                    if (str2.EndsWith("pdf"))
+                    {
+                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(str, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+                        document.Info.Title = this.textBoxMTitle.Text;
+                        document.Info.Author = this.textBoxMAuthor.Text;
+                        document.Info.Subject = this.textBoxMSubject.Text;
+                        document.Info.Keywords = this.textBoxMKeywords.Text;
+                        document.Info.Creator = "RalvoTec PDF Split & Merge Pro";
+                        document.Info.ModificationDate = DateTime.Now;
+                        int pageCount = document2.PageCount;
+                        // Stepping by 2 from index 0 gives pages 1, 3, 5 and so on. A 5-page file
+                        // gives 3 pages.
+                        for (int i = 0; i < pageCount; i += 2)
+                        {
+                            PdfSharp.Pdf.PdfPage page = document2.Pages[i];
+                            document.AddPage(page);
+                            num++;
+                        }
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                    }
+                    else
+                    {
+                        PdfSharp.Pdf.PdfPage page2 = document.AddPage();
+                        PdfSharp.Drawing.XGraphics graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[num]);
+                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
+                        double width = 0.0;
+                        double height = 0.0;
+                        width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 0x48) / image.HorizontalResolution;
+                        if ((width > page2.Width) && (height < page2.Height))
+                        {
+                            page2.Width = width;
+                            graphics.DrawImage(image, 0.0, (page2.Height - height) / 2.0);
+                        }
+                        else if ((height > page2.Height) && (width < page2.Width))
+                        {
+                            page2.Height = height;
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, 0.0);
+                        }
+                        else if ((width > page2.Width) && (height > page2.Height))
+                        {
+                            page2.Width = width;
+                            page2.Height = height;
+                            graphics.DrawImage(image, 0, 0);
+                        }
+                        else
+                        {
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, (page2.Height - height) / 2.0);
+                        }
+                        graphics.Dispose();
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                        num++;
+                    }
+                }
+                string text = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                foreach (PdfSharp.Pdf.PdfPage page2 in document.Pages)
+                {
+                    PdfSharp.Drawing.XGraphics graphics2 = PdfSharp.Drawing.XGraphics.FromPdfPage(page2, PdfSharp.Drawing.XGraphicsPdfPageOptions.Append);
+                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyle.Bold);
+                    PdfSharp.Drawing.XSize size2 = graphics2.MeasureString(text, font);
+                    graphics2.TranslateTransform(page2.Width / 2.0, page2.Height / 2.0);
+                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / 3.1415926535897931);
+                    graphics2.TranslateTransform(-page2.Width / 2.0, -page2.Height / 2.0);
+                    PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
+                    format.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
+                    format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
+                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(0xff, 0, 0, 0));
+                    graphics2.DrawString(text, font, brush, new PdfSharp.Drawing.XPoint((page2.Width - size2.Width) / 2.0, (page2.Height - size2.Height) / 2.0), format);
+                }
+                document.Save(this.textBoxSavepath.Text);
+                System.Windows.Forms.MessageBox.Show("PDF files merged successfully.", "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+            catch (Exception exception)
+            {
+                System.Windows.Forms.MessageBox.Show("Invalid Command! " + exception.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+        }
+
+    }
+}
