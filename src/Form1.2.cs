@@ -107,7 +107,7 @@ namespace PDFSMPro
                 {
                     // Append draws over the existing page content instead of replacing it.
                     XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
-                    XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                    XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                     XSize textsize = gfx.MeasureString(text1, font);
                     // Translate to the centre, rotate, translate back: the rotation turns about
                     // the page centre rather than the top-left corner.
@@ -263,7 +263,7 @@ namespace PDFSMPro
                 foreach (PdfPage page in pdf.Pages)
                 {
                     XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
-                    XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                    XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                     XSize textsize = gfx.MeasureString(text1, font);
                     gfx.TranslateTransform(page.Width / 2, page.Height / 2);
                     gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
@@ -372,7 +372,7 @@ namespace PDFSMPro
                 foreach (PdfPage page in pdf.Pages)
                 {
                     XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
-                    XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                    XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                     XSize textsize = gfx.MeasureString(text1, font);
                     gfx.TranslateTransform(page.Width / 2, page.Height / 2);
                     gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
@@ -476,7 +476,7 @@ namespace PDFSMPro
                 foreach (PdfPage page in pdf.Pages)
                 {
                     XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
-                    XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                    XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                     XSize textsize = gfx.MeasureString(text1, font);
                     gfx.TranslateTransform(page.Width / 2, page.Height / 2);
                     gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
@@ -563,7 +563,7 @@ namespace PDFSMPro
                         foreach (PdfPage page in spt1.Pages)
                         {
                             XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
-                            XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                            XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                             XSize textsize = gfx.MeasureString(text1, font);
                             gfx.TranslateTransform(page.Width / 2, page.Height / 2);
                             gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);

@@ -12,8 +12,6 @@ namespace PDFSMPro
 {
     public partial class Form1 : Form
     {
-        public string[] files;
-
         /// <summary>
         /// Splits each file in files into parts of PR pages taken from the range R1..R2 (1-based,
         /// inclusive), with one output document per part.
@@ -86,7 +84,7 @@ namespace PDFSMPro
                                 // Each page gets its own XGraphics, and the watermark is drawn on
                                 // top of the existing page content.
                                 XGraphics gfx = XGraphics.FromPdfPage(pag);
-                                XFont font = new XFont("Georgia", 25.0, XFontStyle.Bold);
+                                XFont font = new XFont("Georgia", 25.0, XFontStyleEx.Bold);
                                 XSize size = gfx.MeasureString(text42, font);
                                 // Translate, rotate, translate back turns the drawing about the
                                 // page centre, so the centred text stays centred after rotation.
@@ -192,7 +190,7 @@ namespace PDFSMPro
                         foreach (PdfPage pag in op.Pages)
                         {
                             XGraphics gfx = XGraphics.FromPdfPage(pag);
-                            XFont font = new XFont("Georgia", 25.0, XFontStyle.Bold);
+                            XFont font = new XFont("Georgia", 25.0, XFontStyleEx.Bold);
                             XSize size = gfx.MeasureString(text42, font);
                             gfx.TranslateTransform(pag.Width / 2, pag.Height / 2);
                             gfx.RotateTransform(-Math.Atan(pag.Height / pag.Width) * 180 / Math.PI);
@@ -287,7 +285,7 @@ namespace PDFSMPro
                             foreach (PdfPage pag in op.Pages)
                             {
                                 XGraphics gfx = XGraphics.FromPdfPage(pag);
-                                XFont font = new XFont("Georgia", 25.0, XFontStyle.Bold);
+                                XFont font = new XFont("Georgia", 25.0, XFontStyleEx.Bold);
                                 XSize size = gfx.MeasureString(text42, font);
                                 gfx.TranslateTransform(pag.Width / 2, pag.Height / 2);
                                 gfx.RotateTransform(-Math.Atan(pag.Height / pag.Width) * 180 / Math.PI);
@@ -378,7 +376,7 @@ namespace PDFSMPro
                         foreach (PdfPage pag in op.Pages)
                         {
                             XGraphics gfx = XGraphics.FromPdfPage(pag);
-                            XFont font = new XFont("Georgia", 25.0, XFontStyle.Bold);
+                            XFont font = new XFont("Georgia", 25.0, XFontStyleEx.Bold);
                             XSize size = gfx.MeasureString(text42, font);
                             gfx.TranslateTransform(pag.Width / 2, pag.Height / 2);
                             gfx.RotateTransform(-Math.Atan(pag.Height / pag.Width) * 180 / Math.PI);
@@ -471,7 +469,7 @@ namespace PDFSMPro
                                 foreach (PdfPage pag in op.Pages)
                                 {
                                     XGraphics gfx = XGraphics.FromPdfPage(pag);
-                                    XFont font = new XFont("Georgia", 25.0, XFontStyle.Bold);
+                                    XFont font = new XFont("Georgia", 25.0, XFontStyleEx.Bold);
                                     XSize size = gfx.MeasureString(text42, font);
                                     gfx.TranslateTransform(pag.Width / 2, pag.Height / 2);
                                     gfx.RotateTransform(-Math.Atan(pag.Height / pag.Width) * 180 / Math.PI);

@@ -117,7 +117,7 @@ namespace PDFSMPro
                                     XGraphics gfx = XGraphics.FromPdfPage(currentPage, XGraphicsPdfPageOptions.Append);
 
                                     // Create a font
-                                    XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                                    XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                                     // Measure the size of the string im graphical units
                                     XSize size = gfx.MeasureString(watermark, font);
                                     // Translate the center of the page
@@ -192,7 +192,7 @@ namespace PDFSMPro
                                     XGraphics gfx = XGraphics.FromPdfPage(currentPage, XGraphicsPdfPageOptions.Append);
 
                                     // Create a font
-                                    XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                                    XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                                     // Measure the size of the string im graphical units
                                     XSize size = gfx.MeasureString(watermark, font);
                                     // Translate the center of the page
@@ -293,7 +293,7 @@ namespace PDFSMPro
                             XGraphics gfx = XGraphics.FromPdfPage(currentPage, XGraphicsPdfPageOptions.Append);
 
                             // Create a font
-                            XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                            XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                             // Measure the size of the string im graphical units
                             XSize size = gfx.MeasureString(watermark, font);
                             // Translate the center of the page
@@ -373,7 +373,7 @@ namespace PDFSMPro
                             XGraphics gfx = XGraphics.FromPdfPage(currentPage, XGraphicsPdfPageOptions.Append);
 
                             // Create a font
-                            XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                            XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                             // Measure the size of the string im graphical units
                             XSize size = gfx.MeasureString(watermark, font);
                             // Translate the center of the page
@@ -457,7 +457,7 @@ namespace PDFSMPro
                             XGraphics gfx = XGraphics.FromPdfPage(currentPage, XGraphicsPdfPageOptions.Append);
 
                             // Create a font
-                            XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                            XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                             // Measure the size of the string im graphical units
                             XSize size = gfx.MeasureString(watermark, font);
                             // Translate the center of the page
@@ -535,7 +535,7 @@ namespace PDFSMPro
                             XGraphics gfx = XGraphics.FromPdfPage(currentPage, XGraphicsPdfPageOptions.Append);
 
                             // Create a font
-                            XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                            XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                             // Measure the size of the string im graphical units
                             XSize size = gfx.MeasureString(watermark, font);
                             // Translate the center of the page
@@ -619,7 +619,7 @@ namespace PDFSMPro
                             XGraphics gfx = XGraphics.FromPdfPage(currentPage, XGraphicsPdfPageOptions.Append);
 
                             // Create a font
-                            XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                            XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                             // Measure the size of the string im graphical units
                             XSize size = gfx.MeasureString(watermark, font);
                             // Translate the center of the page

@@ -128,7 +128,7 @@ namespace PDFSMPro
                             XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
 
                             // Create a font
-                            XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                            XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
 
                             // Measure the size of the Text
                             XSize size = gfx.MeasureString(watermark, font);
@@ -238,7 +238,7 @@ namespace PDFSMPro
                         XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
 
                         // Create a font
-                        XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                        XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
 
                         // Measure the size of the Text
                         XSize size = gfx.MeasureString(watermark, font);
@@ -333,7 +333,7 @@ namespace PDFSMPro
                         XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
 
                         // Create a font
-                        XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                        XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                         // Measure the size of the Text
                         XSize size = gfx.MeasureString(watermark, font);
 
@@ -472,7 +472,7 @@ namespace PDFSMPro
                         XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
 
                         // Create a font
-                        XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                        XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
 
                         // Measure the size of the Text
                         XSize size = gfx.MeasureString(watermark, font);
@@ -601,7 +601,7 @@ namespace PDFSMPro
                         XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
 
                         // Create a font
-                        XFont font = new XFont("Georgia", 25, XFontStyle.Bold);
+                        XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
                        
                         // Measure the size of the Text
                         XSize size = gfx.MeasureString(watermark, font);

@@ -724,7 +724,7 @@ namespace PDFSMPro
                 this.contextMenuStrip1.Show(this.listView1, e.Location);
                 // The click position is kept for the page-range hit test, which runs later from
                 // the menu item.
-                this.a = e.Location;
+                this.mousePoint = e.Location;
                 // Menu item 4 is enabled only for rows whose type column reads "PDF".
                 if (this.listView1.Items[this.listView1.SelectedIndices[0]].SubItems[3].Text != "PDF")
                 {
@@ -749,7 +749,7 @@ namespace PDFSMPro
         /// </summary>
         private void setPageRangeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ListViewHitTestInfo hitTest = this.listView1.HitTest(this.a);
+            ListViewHitTestInfo hitTest = this.listView1.HitTest(this.mousePoint);
             if ((hitTest.Location == ListViewHitTestLocations.Label) && (this.listView1.Items[this.listView1.SelectedIndices[0]].SubItems[3].Text == "PDF"))
             {
                 this.listView1.LabelEdit = true;

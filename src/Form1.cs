@@ -628,7 +628,7 @@ namespace PDFSMPro
                 foreach (PdfSharp.Pdf.PdfPage page2 in document.Pages)
                 {
                     PdfSharp.Drawing.XGraphics graphics2 = PdfSharp.Drawing.XGraphics.FromPdfPage(page2, PdfSharp.Drawing.XGraphicsPdfPageOptions.Append);
-                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyle.Bold);
+                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyleEx.Bold);
                     PdfSharp.Drawing.XSize size2 = graphics2.MeasureString(text, font);
                     graphics2.TranslateTransform(page2.Width / 2.0, page2.Height / 2.0);
                     // Rotates the text along the page diagonal. For a 595 × 842 pt page,
@@ -740,7 +740,7 @@ namespace PDFSMPro
                 foreach (PdfSharp.Pdf.PdfPage page2 in document.Pages)
                 {
                     PdfSharp.Drawing.XGraphics graphics2 = PdfSharp.Drawing.XGraphics.FromPdfPage(page2, PdfSharp.Drawing.XGraphicsPdfPageOptions.Append);
-                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyle.Bold);
+                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyleEx.Bold);
                     PdfSharp.Drawing.XSize size2 = graphics2.MeasureString(text, font);
                     graphics2.TranslateTransform(page2.Width / 2.0, page2.Height / 2.0);
                     graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / 3.1415926535897931);
@@ -839,7 +839,7 @@ namespace PDFSMPro
                 foreach (PdfSharp.Pdf.PdfPage page2 in document.Pages)
                 {
                     PdfSharp.Drawing.XGraphics graphics2 = PdfSharp.Drawing.XGraphics.FromPdfPage(page2, PdfSharp.Drawing.XGraphicsPdfPageOptions.Append);
-                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyle.Bold);
+                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyleEx.Bold);
                     PdfSharp.Drawing.XSize size2 = graphics2.MeasureString(text, font);
                     graphics2.TranslateTransform(page2.Width / 2.0, page2.Height / 2.0);
                     graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / 3.1415926535897931);

@@ -1,0 +1,122 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PdfSharp.Pdf;
+using Xunit;
+
+namespace PDFSMPro.Tests
+{
+    public class WizardTests : FormFixture
+    {
+        private string MakeLockedPdf(string name)
+        {
+            PdfDocument document = new PdfDocument();
+            document.AddPage();
+            document.SecuritySettings.UserPassword = "secret";
+            string path = Path.Combine(this.dir, name);
+            document.Save(path);
+            return path;
+        }
+
+        [Fact]
+        public void OpensOnTheOperationStepWithTheUserAsAuthor()
+        {
+            this.Start();
+            Assert.True(this.Get<GroupBox>("groupBox1").Visible);
+            Assert.False(this.Get<GroupBox>("groupBox2").Visible);
+            Assert.False(this.Get<GroupBox>("groupBox3").Visible);
+            Assert.True(this.Get<RadioButton>("radioMerge").Checked);
+            Assert.False(this.Get<Button>("buttonBack").Enabled);
+            Assert.Equal(Environment.UserName, this.Get<TextBox>("textBoxMAuthor").Text);
+        }
+
+        [Fact]
+        public void NextRefusesAnEmptyListAndBackReturns()
+        {
+            this.Start();
+            Assert.Empty(this.Click("buttonNext"));
+            Assert.True(this.Get<GroupBox>("groupBox2").Visible);
+            Assert.Equal(new[] { "Alert!: Please add file(s) to process." }, this.Click("buttonNext"));
+            Assert.True(this.Get<GroupBox>("groupBox2").Visible);
+            Assert.False(this.Get<GroupBox>("groupBox3").Visible);
+            this.Click("buttonBack");
+            Assert.True(this.Get<GroupBox>("groupBox1").Visible);
+            Assert.False(this.Get<Button>("buttonBack").Enabled);
+        }
+
+        [Fact]
+        public void NextRefusesMoreThanTenFilesInThisEvaluationCopy()
+        {
+            this.Start();
+            this.Click("buttonNext");
+            this.Drop(Enumerable.Range(1, 11).Select(i => this.MakePdf("f" + i + ".pdf", 1)).ToArray());
+            Assert.Equal(11, this.List.Items.Count);
+            Assert.Equal(new[] { "Alert!: This is evaluation copy of PDF Split & Merge Pro. You can not process more than 10 files at once." }, this.Click("buttonNext"));
+            Assert.True(this.Get<GroupBox>("groupBox2").Visible);
+            this.List.Items.RemoveAt(0);
+            Assert.Empty(this.Click("buttonNext"));
+            Assert.True(this.Get<GroupBox>("groupBox3").Visible);
+            Assert.False(this.Get<Button>("buttonNext").Enabled);
+        }
+
+        [Fact]
+        public void AFolderListsItsPdfsAndALockedOneAsAnErrorRowThatBlocksTheStep()
+        {
+            this.MakePdf("a.pdf", 3);
+            this.MakeLockedPdf("b.pdf");
+            File.WriteAllText(Path.Combine(this.dir, "notes.txt"), "not a PDF");
+            this.Start(this.dir);
+            ListViewItem[] rows = this.List.Items.Cast<ListViewItem>().OrderBy(r => r.SubItems[1].Text).ToArray();
+            Assert.Equal(new[] { "a.pdf", "b.pdf" }, rows.Select(r => r.SubItems[1].Text));
+            Assert.Equal(new[] { "", "3", "PDF", Path.Combine(this.dir, "a.pdf") }, new[] { 0, 2, 3, 4 }.Select(i => rows[0].SubItems[i].Text));
+            Assert.Equal("Error", rows[1].Text);
+            Assert.Equal("Error", rows[1].SubItems[2].Text);
+            Assert.Equal(Color.Red, rows[1].SubItems[0].ForeColor);
+            this.Click("buttonNext");
+            Assert.Equal(new[] { "Alert!: An error occured. Please remove error file(s)." }, this.Click("buttonNext"));
+            Assert.True(this.Get<GroupBox>("groupBox2").Visible);
+        }
+
+        [Fact]
+        public void TheListButtonsMoveAndDropTheSelectedRow()
+        {
+            this.Start();
+            this.Click("buttonNext");
+            this.Drop(this.MakePdf("a.pdf", 1), this.MakePdf("b.pdf", 2), this.MakePdf("c.pdf", 3));
+            Func<string> order = () => string.Join("", this.List.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text[0]));
+            this.List.Items[2].Selected = true;
+            this.Click("buttonUp");
+            Assert.Equal("acb", order());
+            this.Click("buttonUp");
+            this.Click("buttonUp");
+            Assert.Equal("cab", order());
+            this.Click("buttonDown");
+            Assert.Equal("acb", order());
+            this.Click("BtnRemove");
+            Assert.Equal("ab", order());
+            this.Click("BtnRemoveAll");
+            Assert.Empty(this.List.Items);
+        }
+
+        [Theory]
+        [InlineData("R1", "R2")]
+        [InlineData("OR1", "OR2")]
+        [InlineData("ER1", "ER2")]
+        public void TheRangeBoxesKeepTheirOrder(string low, string high)
+        {
+            this.Start();
+            NumericUpDown from = this.Get<NumericUpDown>(low);
+            NumericUpDown to = this.Get<NumericUpDown>(high);
+            to.Value = 5;
+            from.Value = 4;
+            to.Value = 3;
+            Assert.Equal(5, to.Value);
+            from.Value = 5;
+            Assert.Equal(4, from.Value);
+            to.Value = 4;
+            Assert.Equal(5, to.Value);
+        }
+    }
+}
