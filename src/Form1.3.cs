@@ -27,7 +27,7 @@ namespace PDFSMPro
                 {
                     // Any exception while opening, reading or saving ends the whole batch in the
                     // catch below, and parts already saved stay on disk.
-                    PdfDocument inputDocument = PdfReader.Open(item, PdfDocumentOpenMode.Modify);
+                    PdfDocument inputDocument = PdfReader.Open(item, PdfDocumentOpenMode.Import);
 
                     string fileNameOnly = Path.GetFileNameWithoutExtension(item);
                     // i is the 0-based index of the first page of each part. For example, R1=1,
@@ -151,7 +151,7 @@ namespace PDFSMPro
                 progressBar1.Maximum = listView1.Items.Count;
                 foreach (string item in files)
                 {
-                    PdfDocument inputDocument = PdfReader.Open(item, PdfDocumentOpenMode.Modify);
+                    PdfDocument inputDocument = PdfReader.Open(item, PdfDocumentOpenMode.Import);
                     string fileNameOnly = Path.GetFileNameWithoutExtension(item);
 
                     // The bound is the page count, so an empty document writes nothing and a last
@@ -241,7 +241,7 @@ namespace PDFSMPro
                 progressBar1.Maximum = listView1.Items.Count;
                 foreach (string item in files)
                 {
-                    PdfDocument inputDocument = PdfReader.Open(item, PdfDocumentOpenMode.Modify);
+                    PdfDocument inputDocument = PdfReader.Open(item, PdfDocumentOpenMode.Import);
                     string fileNameOnly = Path.GetFileNameWithoutExtension(item);
 
                     // This steps through every page in the range, not every other page. The parity
@@ -338,7 +338,7 @@ namespace PDFSMPro
                 progressBar1.Maximum = listView1.Items.Count;
                 foreach (string item in files)
                 {
-                    PdfDocument inputDocument = PdfReader.Open(item, PdfDocumentOpenMode.Modify);
+                    PdfDocument inputDocument = PdfReader.Open(item, PdfDocumentOpenMode.Import);
                     string fileNameOnly = Path.GetFileNameWithoutExtension(item);
 
                     // Starting at index 1 means a one-page document produces no output.
@@ -424,7 +424,7 @@ namespace PDFSMPro
                 progressBar1.Maximum = listView1.Items.Count;
                 foreach (string item in files)
                 {
-                    PdfDocument inputDocument = PdfReader.Open(item, PdfDocumentOpenMode.Modify);
+                    PdfDocument inputDocument = PdfReader.Open(item, PdfDocumentOpenMode.Import);
                     string fileNameOnly = Path.GetFileNameWithoutExtension(item);
 
                     for (int i = Convert.ToInt32(ER1.Value) - 1; i < Convert.ToInt32(ER2.Value); i++)

@@ -21,6 +21,11 @@ namespace PDFSMPro.Tests
         protected readonly Form1 form = new Form1();
         protected readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
 
+        protected FormFixture()
+        {
+            Program.SetUpFonts();
+        }
+
         /// <summary>Starts the window, with a path as the command line would hand it on.</summary>
         protected void Start(string pdfFilePath = "")
         {
@@ -38,18 +43,30 @@ namespace PDFSMPro.Tests
             get { return this.Get<ListView>("listView1"); }
         }
 
-        /// <summary>Runs the action and returns the message boxes it showed.</summary>
-        protected List<string> Boxes(Action action)
+        /// <summary>
+        /// Runs the action and returns the message boxes it showed. A file or folder dialog that
+        /// it opens is answered as a user does: the names typed in, if any, then its OK button.
+        /// </summary>
+        protected List<string> Boxes(Action action, string typed = null)
         {
             List<string> seen = new List<string>();
             FieldInfo text = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.GetType() == text.DeclaringType))
+                foreach (Form box in Application.OpenForms.Cast<Form>().ToArray().Where(f => f != this.form && f.Visible))
                 {
-                    seen.Add(box.Text + ": " + text.GetValue(box));
-                    box.Close();
+                    if (box.GetType() == text.DeclaringType)
+                    {
+                        seen.Add(box.Text + ": " + text.GetValue(box));
+                        box.Close();
+                        continue;
+                    }
+                    if (typed != null)
+                    {
+                        FindAll<ComboBox>(box).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = typed;
+                    }
+                    box.AcceptButton.PerformClick();
                 }
             };
             timer.Start();
@@ -65,16 +82,27 @@ namespace PDFSMPro.Tests
             return seen;
         }
 
+        private static IEnumerable<T> FindAll<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(FindAll<T>(c)));
+        }
+
+        /// <summary>A component of the form that is no control, such as a dialog or a menu item.</summary>
+        protected T Field<T>(string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.form);
+        }
+
         protected List<string> Click(string button)
         {
             return this.Boxes(() => this.Get<Button>(button).PerformClick());
         }
 
-        /// <summary>Writes a PDF whose page i (from 1) is 100 + i points wide.</summary>
-        protected string MakePdf(string name, int pages, string title = null)
+        /// <summary>Writes a PDF whose pages, numbered from first, are 100 + their number points wide.</summary>
+        protected string MakePdf(string name, int pages, int first = 1, string title = null)
         {
             PdfDocument document = new PdfDocument();
-            for (int i = 1; i <= pages; i++)
+            for (int i = first; i < first + pages; i++)
             {
                 document.AddPage().Width = PdfSharp.Drawing.XUnit.FromPoint(100 + i);
             }

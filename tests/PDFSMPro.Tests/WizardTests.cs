@@ -80,6 +80,24 @@ namespace PDFSMPro.Tests
         }
 
         [Fact]
+        public void TheAddFolderButtonListsItsPdfsAndInMergeItsImages()
+        {
+            this.MakePdf("a.pdf", 2);
+            using (Bitmap bitmap = new Bitmap(10, 10))
+            {
+                bitmap.Save(Path.Combine(this.dir, "pic.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            File.WriteAllText(Path.Combine(this.dir, "notes.txt"), "not a PDF");
+            this.Start();
+            this.Click("buttonNext");
+            this.Get<CheckBox>("checkBoxIncludeImg").Checked = true;
+            this.Field<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = this.dir;
+            this.Click("buttonAddFolder");
+            string[][] rows = this.List.Items.Cast<ListViewItem>().Select(r => new[] { r.Text, r.SubItems[1].Text, r.SubItems[2].Text, r.SubItems[3].Text }).OrderBy(r => r[1]).ToArray();
+            Assert.Equal(new[] { new[] { "", "a.pdf", "2", "PDF" }, new[] { "1", "pic.png", "1", "PNG" } }, rows);
+        }
+
+        [Fact]
         public void TheListButtonsMoveAndDropTheSelectedRow()
         {
             this.Start();
@@ -98,6 +116,14 @@ namespace PDFSMPro.Tests
             Assert.Equal("ab", order());
             this.Click("BtnRemoveAll");
             Assert.Empty(this.List.Items);
+        }
+
+        [Fact]
+        public void ATextEncryptedAndDecryptedComesBack()
+        {
+            string secret = this.form.Eecrypts("Split & Merge 10");
+            Assert.NotEqual("Split & Merge 10", secret);
+            Assert.Equal("Split & Merge 10", this.form.Decrypts(secret));
         }
 
         [Theory]
