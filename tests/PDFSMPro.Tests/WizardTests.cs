@@ -119,6 +119,15 @@ namespace PDFSMPro.Tests
         }
 
         [Fact]
+        public void AboutTellsTheEvaluationTermsAndTheHelpFileLiesBesideTheProgram()
+        {
+            this.Start();
+            Assert.Contains("You can not process more than 10 files at once.", this.Click("button1").Single());
+            byte[] help = File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath), "help.chm"));
+            Assert.Equal("ITSF", System.Text.Encoding.ASCII.GetString(help, 0, 4));
+        }
+
+        [Fact]
         public void ATextEncryptedAndDecryptedComesBack()
         {
             string secret = this.form.Eecrypts("Split & Merge 10");
