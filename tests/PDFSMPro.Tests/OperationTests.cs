@@ -73,6 +73,63 @@ namespace PDFSMPro.Tests
             return path;
         }
 
+        private void AssertEach(string names, Func<Control, bool> state, bool expected)
+        {
+            foreach (string name in names.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                Assert.True(expected == state(this.Get<Control>(name)), name);
+            }
+        }
+
+        [Theory]
+        [InlineData("radioMerge", "Merge all pages", "groupBox6,RBPall", "panel3,panel4,groupBoxFix,groupBoxAppendImg", "checkBoxMeta,checkBox3")]
+        [InlineData("radioSplit", "Split all pages", "groupBox6,panel3,panel4,checkBox3,checkBoxMeta", "groupBoxFix,groupBoxAppendImg", "")]
+        [InlineData("radioRemove", "Process all pages", "groupBox6,RBPrange,checkBoxMeta", "panel3,panel4", "RBPall,checkBox3")]
+        [InlineData("radioAppend", "Merge all pages", "groupBoxFix,checkBoxMeta", "groupBox6,groupBoxAppendImg", "checkBox3")]
+        [InlineData("radioAppendImage", "Merge all pages", "groupBoxAppendImg,checkBoxMeta", "groupBox6,groupBoxFix", "checkBox3")]
+        public void EachOperationShowsRelabelsAndChecksItsControls(string operation, string allPages, string shownAndChecked, string hidden, string disabled)
+        {
+            this.Prepare(operation, this.MakePdf("a.pdf", 1));
+            Assert.Equal(allPages, this.Get<RadioButton>("RBPall").Text);
+            this.AssertEach(shownAndChecked, c => c.Visible && (!(c is CheckBox) || ((CheckBox)c).Checked) && (!(c is RadioButton) || ((RadioButton)c).Checked), true);
+            this.AssertEach(hidden, c => c.Visible, false);
+            this.AssertEach(disabled, c => c.Enabled, false);
+        }
+
+        [Fact]
+        public void EachPageOptionEnablesItsOwnControlsAlone()
+        {
+            this.Prepare("radioSplit", this.MakePdf("a.pdf", 1));
+            this.AssertEach("panel4", c => c.Enabled, true);
+            this.AssertEach("panel3,panel5,checkBox1,panel1,checkBox2,panel2", c => c.Enabled, false);
+            this.Set("RBPrange");
+            this.AssertEach("panel3,panel5", c => c.Enabled, true);
+            this.AssertEach("panel4", c => c.Enabled, false);
+            this.Set("RBodd;checkBox1");
+            this.AssertEach("panel1", c => c.Enabled, true);
+            this.AssertEach("panel3,panel5", c => c.Enabled, false);
+            this.Set("RBeven;checkBox2");
+            Assert.False(this.Get<CheckBox>("checkBox1").Checked);
+            this.AssertEach("checkBox1,panel1", c => c.Enabled, false);
+            this.AssertEach("panel2", c => c.Enabled, true);
+            this.Set("RBcustom;textBoxCustom=1-2");
+            this.AssertEach("textBoxCustom", c => c.Enabled, true);
+            this.AssertEach("checkBox2,panel2", c => c.Enabled, false);
+            this.Set("RBPall");
+            Assert.Equal("", this.Get<TextBox>("textBoxCustom").Text);
+            this.AssertEach("textBoxCustom", c => c.Enabled, false);
+        }
+
+        [Fact]
+        public void PagesPerPartStayWithinTheRangeAndStartAgainWhenItMoves()
+        {
+            this.Prepare("radioSplit", this.MakePdf("a.pdf", 1));
+            this.Set("RBPrange;R2=7;R1=3;PR=6");
+            Assert.Equal(5, this.Get<NumericUpDown>("PR").Value);
+            this.Set("R1=2");
+            Assert.Equal(1, this.Get<NumericUpDown>("PR").Value);
+        }
+
         [Theory]
         [InlineData("RBPall", "1,2,3,4,5,11,12,13,14")]
         [InlineData("RBPrange;R2=3;R1=2", "2,3,12,13")]

@@ -61,13 +61,15 @@ namespace PDFSMPro.Tests
             Assert.False(this.Get<Button>("buttonNext").Enabled);
         }
 
-        [Fact]
-        public void AFolderListsItsPdfsAndALockedOneAsAnErrorRowThatBlocksTheStep()
+        [Theory]
+        [InlineData("")]
+        [InlineData("\\a.pdf")]
+        public void AFolderListsItsPdfsAndALockedOneAsAnErrorRowThatBlocksTheStep(string pdfInIt)
         {
             this.MakePdf("a.pdf", 3);
             this.MakeLockedPdf("b.pdf");
             File.WriteAllText(Path.Combine(this.dir, "notes.txt"), "not a PDF");
-            this.Start(this.dir);
+            this.Start(this.dir + pdfInIt);
             ListViewItem[] rows = this.List.Items.Cast<ListViewItem>().OrderBy(r => r.SubItems[1].Text).ToArray();
             Assert.Equal(new[] { "a.pdf", "b.pdf" }, rows.Select(r => r.SubItems[1].Text));
             Assert.Equal(new[] { "", "3", "PDF", Path.Combine(this.dir, "a.pdf") }, new[] { 0, 2, 3, 4 }.Select(i => rows[0].SubItems[i].Text));
@@ -98,6 +100,44 @@ namespace PDFSMPro.Tests
         }
 
         [Fact]
+        public void TheRightClickMenuMovesAndDropsTheSelectedRowAndSetsPageListsOfPdfsAlone()
+        {
+            this.MakePdf("a.pdf", 1);
+            this.MakePdf("b.pdf", 1);
+            using (Bitmap bitmap = new Bitmap(10, 10))
+            {
+                bitmap.Save(Path.Combine(this.dir, "c.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            this.Start();
+            this.Click("buttonNext");
+            this.Get<CheckBox>("checkBoxIncludeImg").Checked = true;
+            this.Field<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = this.dir;
+            this.Click("buttonAddFolder");
+            foreach (ListViewItem row in this.List.Items.Cast<ListViewItem>().OrderBy(r => r.SubItems[1].Text).ToArray())
+            {
+                this.List.Items.Remove(row);
+                this.List.Items.Add(row);
+            }
+            Func<string> order = () => string.Join("", this.List.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text[0]));
+            Action<string> menu = name => this.Boxes(() => this.Field<ToolStripMenuItem>(name).PerformClick());
+            ToolStripMenuItem setPageRange = this.Field<ToolStripMenuItem>("setPageRangeToolStripMenuItem");
+            System.Reflection.MethodInfo rightClick = typeof(Form1).GetMethod("listView1_MouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            this.List.Items[2].Selected = true;
+            rightClick.Invoke(this.form, new object[] { this.List, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+            Assert.False(setPageRange.Enabled);
+            menu("moveUpToolStripMenuItem");
+            Assert.Equal("acb", order());
+            menu("moveDownToolStripMenuItem");
+            Assert.Equal("abc", order());
+            menu("removeToolStripMenuItem");
+            Assert.Equal("ab", order());
+            this.List.Items[0].Selected = true;
+            rightClick.Invoke(this.form, new object[] { this.List, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+            Assert.True(setPageRange.Enabled);
+            this.Field<ContextMenuStrip>("contextMenuStrip1").Close();
+        }
+
+        [Fact]
         public void TheListButtonsMoveAndDropTheSelectedRow()
         {
             this.Start();
@@ -125,6 +165,14 @@ namespace PDFSMPro.Tests
             Assert.Contains("You can not process more than 10 files at once.", this.Click("button1").Single());
             byte[] help = File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath), "help.chm"));
             Assert.Equal("ITSF", System.Text.Encoding.ASCII.GetString(help, 0, 4));
+        }
+
+        [Fact]
+        public void ExitClosesTheWindow()
+        {
+            this.Start();
+            this.Click("buttonExit");
+            Assert.True(this.form.IsDisposed);
         }
 
         [Fact]
