@@ -82,6 +82,21 @@ namespace PDFSMPro.Tests
         }
 
         [Fact]
+        public void ADragOverTheListShowsTheCopyCursorForFilesAlone()
+        {
+            this.Start();
+            System.Reflection.MethodInfo dragOver = typeof(Form1).GetMethod("listView1_DragOver", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Func<DataObject, DragDropEffects> drag = data =>
+            {
+                DragEventArgs e = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+                dragOver.Invoke(this.form, new object[] { this.List, e });
+                return e.Effect;
+            };
+            Assert.Equal(DragDropEffects.Copy, drag(new DataObject(DataFormats.FileDrop, new[] { this.MakePdf("a.pdf", 1) })));
+            Assert.Equal(DragDropEffects.None, drag(new DataObject(DataFormats.Text, "a.pdf")));
+        }
+
+        [Fact]
         public void TheAddFolderButtonListsItsPdfsAndInMergeItsImages()
         {
             this.MakePdf("a.pdf", 2);
