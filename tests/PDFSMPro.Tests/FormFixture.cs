@@ -124,6 +124,23 @@ namespace PDFSMPro.Tests
             }
         }
 
+        protected string MakeImage(string name)
+        {
+            string path = Path.Combine(this.dir, name);
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(100, 50))
+            {
+                bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return path;
+        }
+
+        /// <summary>A right click on the list at the point, as the list hands it to its handler.</summary>
+        protected void RightClick(int x, int y)
+        {
+            MethodInfo click = typeof(Form1).GetMethod("listView1_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            click.Invoke(this.form, new object[] { this.List, new MouseEventArgs(MouseButtons.Right, 1, x, y, 0) });
+        }
+
         /// <summary>Adds files to the list as a drop on it does.</summary>
         protected void Drop(params string[] paths)
         {

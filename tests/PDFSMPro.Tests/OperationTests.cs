@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -61,16 +60,6 @@ namespace PDFSMPro.Tests
             return string.Join(";", Directory.GetFiles(this.Out, "*.pdf", SearchOption.AllDirectories)
                 .Select(f => f.Substring(this.Out.Length + 1, f.Length - this.Out.Length - 5) + "=" + string.Join(",", Pages(f)))
                 .OrderBy(s => s));
-        }
-
-        private string MakeImage(string name)
-        {
-            string path = Path.Combine(this.dir, name);
-            using (Bitmap bitmap = new Bitmap(100, 50))
-            {
-                bitmap.Save(path, ImageFormat.Png);
-            }
-            return path;
         }
 
         private void AssertEach(string names, Func<Control, bool> state, bool expected)
@@ -179,8 +168,7 @@ namespace PDFSMPro.Tests
             ListViewItem row = this.List.Items[0];
             row.Selected = true;
             Rectangle label = row.GetBounds(ItemBoundsPortion.Label);
-            typeof(Form1).GetMethod("listView1_MouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(this.form, new object[] { this.List, new MouseEventArgs(MouseButtons.Right, 1, label.X + 2, label.Y + 2, 0) });
+            this.RightClick(label.X + 2, label.Y + 2);
             ToolStripMenuItem setPageRange = this.Field<ToolStripMenuItem>("setPageRangeToolStripMenuItem");
             Assert.True(setPageRange.Enabled);
             setPageRange.PerformClick();

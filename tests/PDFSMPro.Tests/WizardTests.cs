@@ -100,10 +100,7 @@ namespace PDFSMPro.Tests
         public void TheAddFolderButtonListsItsPdfsAndInMergeItsImages()
         {
             this.MakePdf("a.pdf", 2);
-            using (Bitmap bitmap = new Bitmap(10, 10))
-            {
-                bitmap.Save(Path.Combine(this.dir, "pic.png"), System.Drawing.Imaging.ImageFormat.Png);
-            }
+            this.MakeImage("pic.png");
             File.WriteAllText(Path.Combine(this.dir, "notes.txt"), "not a PDF");
             this.Start();
             this.Click("buttonNext");
@@ -119,10 +116,7 @@ namespace PDFSMPro.Tests
         {
             this.MakePdf("a.pdf", 1);
             this.MakePdf("b.pdf", 1);
-            using (Bitmap bitmap = new Bitmap(10, 10))
-            {
-                bitmap.Save(Path.Combine(this.dir, "c.png"), System.Drawing.Imaging.ImageFormat.Png);
-            }
+            this.MakeImage("c.png");
             this.Start();
             this.Click("buttonNext");
             this.Get<CheckBox>("checkBoxIncludeImg").Checked = true;
@@ -136,9 +130,8 @@ namespace PDFSMPro.Tests
             Func<string> order = () => string.Join("", this.List.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text[0]));
             Action<string> menu = name => this.Boxes(() => this.Field<ToolStripMenuItem>(name).PerformClick());
             ToolStripMenuItem setPageRange = this.Field<ToolStripMenuItem>("setPageRangeToolStripMenuItem");
-            System.Reflection.MethodInfo rightClick = typeof(Form1).GetMethod("listView1_MouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             this.List.Items[2].Selected = true;
-            rightClick.Invoke(this.form, new object[] { this.List, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+            this.RightClick(5, 5);
             Assert.False(setPageRange.Enabled);
             menu("moveUpToolStripMenuItem");
             Assert.Equal("acb", order());
@@ -147,7 +140,7 @@ namespace PDFSMPro.Tests
             menu("removeToolStripMenuItem");
             Assert.Equal("ab", order());
             this.List.Items[0].Selected = true;
-            rightClick.Invoke(this.form, new object[] { this.List, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+            this.RightClick(5, 5);
             Assert.True(setPageRange.Enabled);
             this.Field<ContextMenuStrip>("contextMenuStrip1").Close();
         }
