@@ -43,6 +43,12 @@ namespace PDFSMPro.Tests
             get { return this.Get<ListView>("listView1"); }
         }
 
+        /// <summary>The first letters of the listed file names, in the list's order.</summary>
+        protected string Order
+        {
+            get { return string.Join("", this.List.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text[0])); }
+        }
+
         /// <summary>
         /// Runs the action and returns the message boxes it showed. A file or folder dialog that
         /// it opens is answered as a user does: the names typed in, if any, then its OK button.

@@ -127,18 +127,17 @@ namespace PDFSMPro.Tests
                 this.List.Items.Remove(row);
                 this.List.Items.Add(row);
             }
-            Func<string> order = () => string.Join("", this.List.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text[0]));
             Action<string> menu = name => this.Boxes(() => this.Field<ToolStripMenuItem>(name).PerformClick());
             ToolStripMenuItem setPageRange = this.Field<ToolStripMenuItem>("setPageRangeToolStripMenuItem");
             this.List.Items[2].Selected = true;
             this.RightClick(5, 5);
             Assert.False(setPageRange.Enabled);
             menu("moveUpToolStripMenuItem");
-            Assert.Equal("acb", order());
+            Assert.Equal("acb", this.Order);
             menu("moveDownToolStripMenuItem");
-            Assert.Equal("abc", order());
+            Assert.Equal("abc", this.Order);
             menu("removeToolStripMenuItem");
-            Assert.Equal("ab", order());
+            Assert.Equal("ab", this.Order);
             this.List.Items[0].Selected = true;
             this.RightClick(5, 5);
             Assert.True(setPageRange.Enabled);
@@ -151,17 +150,16 @@ namespace PDFSMPro.Tests
             this.Start();
             this.Click("buttonNext");
             this.Drop(this.MakePdf("a.pdf", 1), this.MakePdf("b.pdf", 2), this.MakePdf("c.pdf", 3));
-            Func<string> order = () => string.Join("", this.List.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text[0]));
             this.List.Items[2].Selected = true;
             this.Click("buttonUp");
-            Assert.Equal("acb", order());
+            Assert.Equal("acb", this.Order);
             this.Click("buttonUp");
             this.Click("buttonUp");
-            Assert.Equal("cab", order());
+            Assert.Equal("cab", this.Order);
             this.Click("buttonDown");
-            Assert.Equal("acb", order());
+            Assert.Equal("acb", this.Order);
             this.Click("BtnRemove");
-            Assert.Equal("ab", order());
+            Assert.Equal("ab", this.Order);
             this.Click("BtnRemoveAll");
             Assert.Empty(this.List.Items);
         }
