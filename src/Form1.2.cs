@@ -68,9 +68,9 @@ namespace PDFSMPro
                         double iwidth1 = 0;
                         double iheight1 = 0;
                         // Converts pixels to points at 72 points per inch, e.g. 1200 px at 300 dpi
-                        // gives 288 pt. Both sizes are divided by the horizontal resolution.
+                        // gives 288 pt. Each size is divided by the resolution along it.
                         iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
-                        iheight1 = (image1.PixelHeight * 72) / image1.HorizontalResolution;
+                        iheight1 = (image1.PixelHeight * 72) / image1.VerticalResolution;
                         // Wider than the page but not taller: widen the page to the image and
                         // centre it vertically.
                         if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
@@ -96,6 +96,7 @@ namespace PDFSMPro
                         // The graphics must be released before another XGraphics is opened on the
                         // same page by the watermark pass.
                         gfx1.Dispose();
+                        image1.Dispose();
                         progressBar1.Value = progressBar1.Value + 1;
                         pos++;
                     }
@@ -232,7 +233,7 @@ namespace PDFSMPro
                         double iwidth1 = 0;
                         double iheight1 = 0;
                         iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
-                        iheight1 = (image1.PixelHeight * 72) / image1.HorizontalResolution;
+                        iheight1 = (image1.PixelHeight * 72) / image1.VerticalResolution;
                         if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
                         {
                             oldpage1.Width = iwidth1;
@@ -254,6 +255,7 @@ namespace PDFSMPro
                             gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, ((oldpage1.Height - iheight1) / 2));
                         }
                         gfx1.Dispose();
+                        image1.Dispose();
                         lop++;
                         progressBar1.Value = progressBar1.Value + 1;
                         pos++;
@@ -342,7 +344,7 @@ namespace PDFSMPro
                         double iwidth1 = 0;
                         double iheight1 = 0;
                         iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
-                        iheight1 = (image1.PixelHeight * 72) / image1.HorizontalResolution;
+                        iheight1 = (image1.PixelHeight * 72) / image1.VerticalResolution;
                         if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
                         {
                             oldpage1.Width = iwidth1;
@@ -364,6 +366,7 @@ namespace PDFSMPro
                             gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, ((oldpage1.Height - iheight1) / 2));
                         }
                         gfx1.Dispose();
+                        image1.Dispose();
                         progressBar1.Value = progressBar1.Value + 1;
                         pos++;
                     }
@@ -446,7 +449,7 @@ namespace PDFSMPro
                         double iwidth1 = 0;
                         double iheight1 = 0;
                         iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
-                        iheight1 = (image1.PixelHeight * 72) / image1.HorizontalResolution;
+                        iheight1 = (image1.PixelHeight * 72) / image1.VerticalResolution;
                         if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
                         {
                             oldpage1.Width = iwidth1;
@@ -468,6 +471,7 @@ namespace PDFSMPro
                             gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, ((oldpage1.Height - iheight1) / 2));
                         }
                         gfx1.Dispose();
+                        image1.Dispose();
                         progressBar1.Value = progressBar1.Value + 1;
                         pos++;
                     }

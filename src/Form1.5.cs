@@ -193,10 +193,11 @@ namespace PDFSMPro
                     string name = Path.GetFileNameWithoutExtension(filename);
                     string[] documentNames = null;
                     // The comma-separated list from textBoxFix comes first and the list file last,
-                    // so its pages end up at the back. No path may contain a comma, since the
-                    // comma also splits the list.
-                    string combine = (this.textBoxFix.Text.Trim() + "," + filename);
+                    // so its pages end up at the back. The list file fills the empty last entry,
+                    // so a comma in its path splits nothing; no path in the box may hold one.
+                    string combine = (this.textBoxFix.Text.Trim() + ",");
                     documentNames = combine.Split(',');  //documentnames holds the names of the PDFs we want to prepend
+                    documentNames[documentNames.Length - 1] = filename;
 
                     //Lets merge now
                     PdfDocument retDocument = new PdfDocument();
@@ -291,9 +292,11 @@ namespace PDFSMPro
                 {
                     string name = Path.GetFileNameWithoutExtension(filename);
                     string[] documentNames = null;
-                    // Here the list file comes first and the extra PDFs after it.
-                    string combine = (filename + "," + this.textBoxFix.Text.Trim());
+                    // Here the list file comes first, in the empty first entry, and the extra PDFs
+                    // after it.
+                    string combine = ("," + this.textBoxFix.Text.Trim());
                     documentNames = combine.Split(',');  //documentnames holds the names of the PDFs we want to append
+                    documentNames[0] = filename;
                     PdfDocument retDocument = new PdfDocument();
 
                     int currentIndex = 0;
@@ -386,8 +389,9 @@ namespace PDFSMPro
                 {
                     string name = Path.GetFileNameWithoutExtension(filename);
                     string[] documentNames = null;
-                    string combine = (this.textBoxImg.Text.Trim() + "," + filename);
+                    string combine = (this.textBoxImg.Text.Trim() + ",");
                     documentNames = combine.Split(',');  //documentnames holds the names of the files we want to prepend
+                    documentNames[documentNames.Length - 1] = filename;
 
                     //Lets merge now
                     PdfDocument retDocument = new PdfDocument();
@@ -429,10 +433,10 @@ namespace PDFSMPro
                             double pageWidth = 0;
                             double pageHeight = 0;
                             // Pixels are turned into points at 72 per inch. For example, 1200 px
-                            // at 300 dpi gives 288 pt. The height also uses the horizontal
-                            // resolution, so both sides are scaled by the same figure.
+                            // at 300 dpi gives 288 pt. The height uses the vertical resolution, as
+                            // the drawn image does.
                             pageWidth = image.PixelWidth * 72 / image.HorizontalResolution;
-                            pageHeight = image.PixelHeight * 72 / image.HorizontalResolution;
+                            pageHeight = image.PixelHeight * 72 / image.VerticalResolution;
                             // Here the image is wider but shorter than the page, so the page is
                             // widened to fit and the image is centred vertically.
                             if (pageWidth > page.Width && pageHeight < page.Height)
@@ -463,6 +467,7 @@ namespace PDFSMPro
                             // The page graphics are released before the stamping step opens a new
                             // one on the same page.
                             gfx.Dispose();
+                            image.Dispose();
                         }
                     }
                     //Add watermarking here
@@ -521,8 +526,9 @@ namespace PDFSMPro
                 {
                     string name = Path.GetFileNameWithoutExtension(filename);
                     string[] documentNames = null;
-                    string combine = (filename + "," + this.textBoxImg.Text.Trim());
+                    string combine = ("," + this.textBoxImg.Text.Trim());
                     documentNames = combine.Split(',');  //documentnames holds the names of the files we want to append
+                    documentNames[0] = filename;
 
                     //Lets merge now
                     PdfDocument retDocument = new PdfDocument();
@@ -567,7 +573,7 @@ namespace PDFSMPro
                             double pageWidth = 0;
                             double pageHeight = 0;
                             pageWidth = image.PixelWidth * 72 / image.HorizontalResolution;
-                            pageHeight = image.PixelHeight * 72 / image.HorizontalResolution;
+                            pageHeight = image.PixelHeight * 72 / image.VerticalResolution;
                             if (pageWidth > page.Width && pageHeight < page.Height)
                             {
                                 page.Width = pageWidth;
@@ -590,6 +596,7 @@ namespace PDFSMPro
                             }
 
                             gfx.Dispose();
+                            image.Dispose();
                             idxcount++;
                         }
                     }
@@ -715,7 +722,7 @@ namespace PDFSMPro
                                 ListViewItem list = new ListViewItem("1");
                                 list.SubItems.Add(Path.GetFileName(fn));
                                 list.SubItems.Add("1");
-                                list.SubItems.Add((Path.GetExtension(fn).Substring(1, 3)).ToUpper());
+                                list.SubItems.Add((Path.GetExtension(fn).PadRight(4).Substring(1, 3)).Trim().ToUpper());
                                 list.SubItems.Add(fn);
                                 this.listView1.Items.Add(list);
                                 Application.DoEvents();

@@ -373,8 +373,8 @@ namespace PDFSMPro
 
         /// <summary>
         /// Append-PDF shows the file picker for the PDF to append and hides the image and
-        /// page-option groups. The else branch restores those groups but leaves the preview
-        /// pictures as they were.
+        /// page-option groups. The else branch hides the picker, shows the page options again and
+        /// leaves the preview pictures as they were.
         /// </summary>
         private void radioAppend_CheckedChanged(object sender, EventArgs e)
         {
@@ -392,7 +392,7 @@ namespace PDFSMPro
             else
             {
                 this.groupBoxFix.Visible = false;
-                this.groupBoxAppendImg.Visible = true;
+                this.groupBoxAppendImg.Visible = false;
                 this.groupBox6.Visible = true;
             }
         }
@@ -537,7 +537,7 @@ namespace PDFSMPro
             else
             {
                 this.groupBoxAppendImg.Visible = false;
-                this.groupBoxFix.Visible = true;
+                this.groupBoxFix.Visible = false;
                 this.groupBox6.Visible = true;
             }
         }

@@ -385,9 +385,8 @@ namespace PDFSMPro
             while (count < this.listView1.Items.Count)
             {
                 items = this.listView1.Items[count].SubItems[4].Text;
-                // The first row starts each string and later rows are joined with commas. The
-                // Split calls below depend on that separator, so a comma inside a value would
-                // break the row-to-index match.
+                // The first row starts each string and later rows are joined with '|', which no
+                // Windows path holds, so the Split calls below keep a comma inside a value.
                 if (fileNames == "")
                 {
                     fileNames = items;
@@ -395,14 +394,14 @@ namespace PDFSMPro
                 }
                 else
                 {
-                    fileNames = fileNames + "," + items;
-                    pwdNames = pwdNames + "," + this.listView1.Items[count].SubItems[0].Text;
+                    fileNames = fileNames + "|" + items;
+                    pwdNames = pwdNames + "|" + this.listView1.Items[count].SubItems[0].Text;
                 }
                 count++;
             }
-            char[] separator = new char[] { ',' };
+            char[] separator = new char[] { '|' };
             this.PwdArr = pwdNames.Split(separator);
-            separator = new char[] { ',' };
+            separator = new char[] { '|' };
             this.files = fileNames.Split(separator);
             if (this.radioMerge.Checked)
             {
@@ -593,7 +592,7 @@ namespace PDFSMPro
                         // 0x48 is 72, the number of PDF points per inch. For example, 1200 px at
                         // 300 dpi gives 1200 × 72 / 300 = 288 pt.
                         width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
-                        height = (image.PixelHeight * 0x48) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 0x48) / image.VerticalResolution;
                         // The page keeps its default size unless the image is larger in a
                         // dimension. In that case the page grows to the image size on that axis,
                         // and the image is centred on the other axis.
@@ -618,6 +617,7 @@ namespace PDFSMPro
                             graphics.DrawImage(image, (page2.Width - width) / 2.0, (page2.Height - height) / 2.0);
                         }
                         graphics.Dispose();
+                        image.Dispose();
                         this.progressBar1.Value = this.progressBar1.Value + 1;
                         num++;
                     }
@@ -710,7 +710,7 @@ namespace PDFSMPro
                         double width = 0.0;
                         double height = 0.0;
                         width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
-                        height = (image.PixelHeight * 0x48) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 0x48) / image.VerticalResolution;
                         if ((width > page2.Width) && (height < page2.Height))
                         {
                             page2.Width = width;
@@ -732,6 +732,7 @@ namespace PDFSMPro
                             graphics.DrawImage(image, (page2.Width - width) / 2.0, (page2.Height - height) / 2.0);
                         }
                         graphics.Dispose();
+                        image.Dispose();
                         this.progressBar1.Value = this.progressBar1.Value + 1;
                         num++;
                     }
@@ -809,7 +810,7 @@ namespace PDFSMPro
                         double width = 0.0;
                         double height = 0.0;
                         width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
-                        height = (image.PixelHeight * 0x48) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 0x48) / image.VerticalResolution;
                         if ((width > page2.Width) && (height < page2.Height))
                         {
                             page2.Width = width;
@@ -831,6 +832,7 @@ namespace PDFSMPro
                             graphics.DrawImage(image, (page2.Width - width) / 2.0, (page2.Height - height) / 2.0);
                         }
                         graphics.Dispose();
+                        image.Dispose();
                         this.progressBar1.Value = this.progressBar1.Value + 1;
                         num++;
                     }

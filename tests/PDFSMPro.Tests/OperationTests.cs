@@ -227,13 +227,13 @@ namespace PDFSMPro.Tests
         }
 
         [Theory]
-        [InlineData("radioAppend", "radioPostfix", "a_postfix=1,2,3,21,22")]
-        [InlineData("radioAppend", "radioPrefix", "a_prefix=21,22,1,2,3")]
-        [InlineData("radioAppendImage", "radioAppendImg", "a_postfix=1,2,3,495")]
-        [InlineData("radioAppendImage", "radioPrependImg", "a_prefix=495,1,2,3")]
+        [InlineData("radioAppend", "radioPostfix", "a, b_postfix=1,2,3,21,22")]
+        [InlineData("radioAppend", "radioPrefix", "a, b_prefix=21,22,1,2,3")]
+        [InlineData("radioAppendImage", "radioAppendImg", "a, b_postfix=1,2,3,495")]
+        [InlineData("radioAppendImage", "radioPrependImg", "a, b_prefix=495,1,2,3")]
         public void AppendAndPrependKeepTheSourcesMetadata(string operation, string side, string written)
         {
-            this.Prepare(operation, this.MakePdf("a.pdf", 3, 1, "Source a"));
+            this.Prepare(operation, this.MakePdf("a, b.pdf", 3, 1, "Source a"));
             string extra = operation == "radioAppend" ? "textBoxFix=" + this.MakePdf("x.pdf", 2, 21) : "textBoxImg=" + this.MakeImage("pic.png");
             this.Set(side + ";" + extra);
             Assert.True(this.Get<CheckBox>("checkBoxMeta").Checked);
