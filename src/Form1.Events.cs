@@ -11,6 +11,171 @@ namespace PDFSMPro
 {
     public partial class Form1 : Form
     {
+        private void buttonAddFiles_Click(object sender, EventArgs e)
+        {
+            ADDFiles();
+        }
+
+        /// <summary>
+        /// Adds the files picked in the dialog to the list. Each row's columns are: 0 pages to
+        /// remove, 1 file name, 2 page count, 3 type, 4 full path. Remove6 reads columns 0 and 2 by
+        /// position.
+        /// </summary>
+        private void ADDFiles()
+        {
+            string filenext=null;
+            try
+            {
+                DialogResult result = this.openFileDialog1.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+
+                    foreach (string fn in this.openFileDialog1.FileNames)
+                    {
+                        filenext = fn.ToLower();
+
+                        //For only PDF files
+
+                        if (filenext.EndsWith(@".pdf"))
+                        {
+                            try
+                            {
+                                PdfDocument inDocument = PdfReader.Open(fn, PdfDocumentOpenMode.Import);
+                                // The empty column 0 means no page list of its own, so Remove6
+                                // falls back to the custom box or the full range.
+                                ListViewItem list = new ListViewItem("");
+                                list.SubItems.Add(Path.GetFileName(fn));
+                                list.SubItems.Add(inDocument.PageCount.ToString());
+                                // This takes the three characters after the dot, so ".tiff"
+                                // becomes "TIF". An extension with fewer than three characters
+                                // throws, which the outer catch reports and which stops the rest
+                                // of the selection.
+                                list.SubItems.Add((Path.GetExtension(fn).Substring(1, 3)).ToUpper());
+                                list.SubItems.Add(fn);
+                                this.listView1.Items.Add(list);
+                                // Pumps the message loop so the list repaints while many files are
+                                // opened.
+                                Application.DoEvents();
+                            }
+
+                            catch (Exception ex)
+                            {
+                                // Only the password error is matched, by its message text. Such
+                                // files are listed with "Error" shown in red, and any other file
+                                // that fails to open is left out without notice. The match depends
+                                // on PDFsharp's exact wording.
+                                if (ex.Message.ToLower() == @"A password is required to open the pdf document.".ToLower())
+                                {
+                                    ListViewItem list = new ListViewItem("Error");
+                                    list.SubItems.Add(Path.GetFileName(fn));
+                                    list.SubItems.Add("Error");
+                                    list.SubItems.Add((Path.GetExtension(fn).Substring(1, 3)).ToUpper());
+                                    list.SubItems.Add(fn);
+                                    this.listView1.Items.Add(list);
+                                    this.listView1.Items[this.listView1.Items.Count-1].SubItems[0].ForeColor = Color.Red;
+                                    Application.DoEvents();
+                                }
+                            }
+                            
+                        }
+                        else
+                        {
+                            // Any non-PDF file counts as an image when the box is checked, with no
+                            // extension test. It is given one page, and "1" in column 0.
+                            if (this.checkBoxIncludeImg.Checked == true)
+                            {
+                                ListViewItem list = new ListViewItem("1");
+                                list.SubItems.Add(Path.GetFileName(fn));
+                                list.SubItems.Add("1");
+                                list.SubItems.Add((Path.GetExtension(fn).PadRight(4).Substring(1, 3)).Trim().ToUpper());
+                                list.SubItems.Add(fn);
+                                this.listView1.Items.Add(list);
+                                Application.DoEvents();
+                            }
+                        }
+
+                    }
+                }
+            }
+
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                listView1.Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Adds the PDFs, and optionally images, found directly in the chosen folder. Subfolders
+        /// are not searched, and the row layout matches ADDFiles.
+        /// </summary>
+        private void buttonAddFolder_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                DialogResult result = this.folderBrowserDialog1.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    string dir = this.folderBrowserDialog1.SelectedPath.ToString();
+                    // The files come in the order Directory.GetFiles returns them, which is the
+                    // processing order later.
+                    foreach (string fn in Directory.GetFiles(dir))
+                    {
+                        //For only PDF files
+                        if (fn.ToLower().EndsWith(@".pdf"))
+                        {
+                            try
+                            {
+                                PdfDocument inDocument = PdfReader.Open(fn.ToString(), PdfDocumentOpenMode.Import);
+                                ListViewItem list = new ListViewItem("");
+                                list.SubItems.Add(Path.GetFileName(fn.ToString()));
+                                list.SubItems.Add(inDocument.PageCount.ToString());
+                                list.SubItems.Add((Path.GetExtension(fn.ToString()).Substring(1, 3)).ToUpper());
+                                list.SubItems.Add(fn.ToString());
+                                this.listView1.Items.Add(list);
+                                Application.DoEvents();
+                            }
+
+                            catch (Exception ex)
+                            {
+                                // The same message-text check as in ADDFiles. Other open failures
+                                // skip the file without notice.
+                                if (ex.Message.ToLower() == @"A password is required to open the pdf document.".ToLower())
+                                {
+                                    ListViewItem list = new ListViewItem("Error");
+                                    list.SubItems.Add(Path.GetFileName(fn.ToString()));
+                                    list.SubItems.Add("Error");
+                                    list.SubItems.Add((Path.GetExtension(fn.ToString()).Substring(1, 3)).ToUpper());
+                                    list.SubItems.Add(fn.ToString());
+                                    this.listView1.Items.Add(list);
+                                    this.listView1.Items[this.listView1.Items.Count-1].SubItems[0].ForeColor = Color.Red;
+                                    Application.DoEvents();
+                                }
+                            }
+                        }
+                        else if ((this.radioMerge.Checked==true)&&(this.checkBoxIncludeImg.Checked==true)&&((fn.ToLower().EndsWith(@".jpg")||fn.ToLower().EndsWith(@".jpeg")||fn.ToLower().EndsWith(@".bmp")||fn.ToLower().EndsWith(@".png")||fn.ToLower().EndsWith(@".gif")||fn.ToLower().EndsWith(@".tif")||fn.ToLower().EndsWith(@".tiff")||fn.ToLower().EndsWith(@".pic")||fn.ToLower().EndsWith(@".ico"))))
+                        {
+                            //decide like this, if the radiomerge is cheched then we have to add only certain images to listview, that too if includeimgcheckbox is checked
+                            ListViewItem list = new ListViewItem("1");
+                            // Images from a folder are taken only in merge mode, with the box
+                            // checked and one of the listed extensions. ADDFiles applies none of
+                            // these limits.
+                            list.SubItems.Add(Path.GetFileName(fn.ToString()));
+                            list.SubItems.Add("1");
+                            list.SubItems.Add((Path.GetExtension(fn.ToString()).Substring(1, 3)).ToUpper());
+                            list.SubItems.Add(fn.ToString());
+                            this.listView1.Items.Add(list);
+                            Application.DoEvents();
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
         /// <summary>
         /// Swaps the selected row with the one above by moving the upper neighbour below it. With
         /// the selection at 3, row 2 is removed, the selected row drops to index 2, and the old row

@@ -12,6 +12,112 @@ namespace PDFSMPro
 {
     public partial class Form1 : Form
     {
+        #region -- Split --
+        /// <summary>
+        /// Splits every PDF in files into parts of AR pages, each watermarked and saved as a
+        /// separate file.
+        /// </summary>
+        private void Split1()
+        {
+            try
+            {
+                progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                this.progressBar1.Maximum = this.listView1.Items.Count; 
+                foreach (String spt in files)
+                {
+                    PdfDocument pdf = PdfReader.Open(@spt, PdfDocumentOpenMode.Import);
+                    String name = Path.GetFileNameWithoutExtension(@spt);
+                    int i = 0;
+                    // j is the zero-based first page of each part; with AR = 5 and 12 pages, parts
+                    // start at 0, 5 and 10, and the last holds only two pages.
+                    for (int j = 0; j < pdf.PageCount; j += System.Convert.ToInt32(AR.Value))
+                    {
+                        PdfDocument spt1 = new PdfDocument();
+                        // Version 12 stands for PDF 1.2; parts are never written below it but keep
+                        // a higher source version.
+                        if (pdf.Version < 12)
+                        {
+                            spt1.Version = 12;
+                        }
+                        else
+                        {
+                            spt1.Version = pdf.Version;
+                        }
+                        spt1.Info.Creator = pdf.Info.Creator;
+                        // When checked, each part keeps the source document's metadata; otherwise
+                        // the text-box values are used for every part.
+                        if (checkBoxMeta.Checked == true)
+                        {
+                            spt1.Info.Title = pdf.Info.Title;
+                            spt1.Info.Author = pdf.Info.Author;
+                            spt1.Info.Subject = pdf.Info.Subject;
+                            spt1.Info.Keywords = pdf.Info.Keywords;
+                        }
+                        else
+                        {
+                            spt1.Info.Title = textBoxMTitle.Text;
+                            spt1.Info.Author = textBoxMAuthor.Text;
+                            spt1.Info.Subject = textBoxMSubject.Text;
+                            spt1.Info.Keywords = textBoxMKeywords.Text;
+                        }
+                        spt1.Info.ModificationDate = DateTime.Now;
+                        for (i = j; i < j + System.Convert.ToInt32(AR.Value); i++)
+                        {
+                            // Stops the last, shorter part from reading past the end of the
+                            // document.
+                            if (i < pdf.PageCount)
+                            {
+                                spt1.AddPage(pdf.Pages[i]);
+                            }
+                        }
+                        String text1 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                        foreach (PdfPage page in spt1.Pages)
+                        {
+                            XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
+                            XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
+                            XSize textsize = gfx.MeasureString(text1, font);
+                            gfx.TranslateTransform(page.Width / 2, page.Height / 2);
+                            gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
+                            gfx.TranslateTransform(-page.Width / 2, -page.Height / 2);
+                            XStringFormat textformat = new XStringFormat();
+                            textformat.Alignment = XStringAlignment.Near;
+                            textformat.LineAlignment = XLineAlignment.Near;
+                            XBrush textbrush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
+                            gfx.DrawString(text1, font, textbrush, new XPoint((page.Width - textsize.Width) / 2, (page.Height - textsize.Height) / 2), textformat);
+                        }
+                        if (checkBox3.Checked == true)
+                        {
+                            // CreateDirectory does nothing if the folder already exists, so
+                            // repeated runs into the same folder do not fail here.
+                            Directory.CreateDirectory(textBoxSavepath.Text + "\\" + name);
+                            // Parts are named by their first 1-based page number, e.g.
+                            // report_1.pdf, report_6.pdf, report_11.pdf; an existing file with the
+                            // same name is overwritten by Save.
+                            spt1.Save(textBoxSavepath.Text + "\\" + name + "\\" + string.Format("{0}_{1}.pdf", name, (j + 1).ToString()));
+                        }
+                        else
+                        {
+                            spt1.Save(textBoxSavepath.Text + "\\" + string.Format("{0}_{1}.pdf", name, (j + 1).ToString()));
+                        }
+                        i = 0;
+                    }
+                    // The bar advances once per source file, not per part.
+                    progressBar1.Value = progressBar1.Value + 1;
+                }
+                MessageBox.Show("PDF files splitted successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+            }
+            catch (Exception ed)
+            {
+                MessageBox.Show("Invalid Command! " + ed.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                progressBar1.Value = 0;
+                progressBar1.Visible = false;
+
+            }
+        }
+
         /// <summary>
         /// Splits each file in files into parts of PR pages taken from the range R1..R2 (1-based,
         /// inclusive), with one output document per part.
@@ -506,5 +612,234 @@ namespace PDFSMPro
                 progressBar1.Visible = false;
             }
         }
+
+        /// <summary>
+        /// Splits each file in `files` into one new PDF per comma-separated entry of its page list.
+        /// An entry is either a single 1-based page ("5") or an inclusive range ("2-4"). `files`
+        /// and `listView1.Items` are read by the same position, so both must hold the same files in
+        /// the same order.
+        /// </summary>
+        private void Split7()
+        {
+            try
+            {
+                progressBar1.Visible = true;
+                progressBar1.Minimum = 0;
+                progressBar1.Maximum = listView1.Items.Count;
+                // Position of the current file in `listView1`. It moves forward in step with the
+                // `foreach` over `files`.
+                int fileno1 = 0;
+                foreach (string file2 in files)
+                {
+                    char[] chars;
+                    string[] pagelist = null;
+                    // A page list typed on the file's own row wins. Next comes the shared
+                    // `textBoxCustom` list. Otherwise the whole file becomes one range, "1-" plus
+                    // the row's third column.
+                    if (listView1.Items[fileno1].Text != "")
+                    {
+                        chars = new char[1];
+                        chars[0] = ',';
+                        pagelist = listView1.Items[fileno1].Text.Split(chars);
+                    }
+                    else
+                    {
+                        if (textBoxCustom.Text != "")
+                        {
+                            chars = new char[1];
+                            chars[0] = ',';
+                            pagelist = textBoxCustom.Text.Split(chars);
+                        }
+                        else
+                        {
+                            chars = new char[1];
+                            chars[0] = ',';
+                            pagelist = Convert.ToString("1-" + listView1.Items[fileno1].SubItems[2].Text).Split(chars);
+                        }
+                    }
+                    // `Import` mode is what lets pages of this document be added to another
+                    // `PdfDocument` below.
+                    PdfDocument document = PdfReader.Open(file2, PdfDocumentOpenMode.Import);
+                    string fname = Path.GetFileNameWithoutExtension(file2);
+                    int pgcount = document.PageCount;
+                    // Output names use the entry's position, not its pages. For "1-3,5" the files
+                    // are name_1.pdf (pages 1 to 3) and name_2.pdf (page 5).
+                    for (int i = 0; i <= pagelist.GetUpperBound(0); i++)
+                    {
+                        string[] pages = null;
+
+                        // Any entry containing "-" is a range. Both ends must parse as integers,
+                        // or `Convert.ToInt32` throws and the catch below ends the whole batch.
+                        if (pagelist[i].Contains("-"))
+                        {
+                            PdfDocument output = new PdfDocument();
+                            // The output version is never below 12. A source with a higher version
+                            // keeps its own.
+                            if (document.Version < 12) output.Version = 12;
+                            else output.Version = document.Version;
+                            // When checked, metadata comes from the source file. Otherwise it
+                            // comes from the text boxes, even if they are empty.
+                            if (checkBoxMeta.Checked)
+                            {
+                                output.Info.Title = document.Info.Title;
+                                output.Info.Author = document.Info.Author;
+                                output.Info.Subject = document.Info.Subject;
+                                output.Info.Keywords = document.Info.Keywords;
+                            }
+                            else
+                            {
+                                output.Info.Title = textBoxMTitle.Text;
+                                output.Info.Author = textBoxMAuthor.Text;
+                                output.Info.Subject = textBoxMSubject.Text;
+                                output.Info.Keywords = textBoxMKeywords.Text;
+                            }
+                            output.Info.ModificationDate = DateTime.Now;
+                            chars = new char[1];
+                            chars[0] = '-';
+                            pages = pagelist[i].Split(chars);
+                            for (int j = Convert.ToInt32(pages[0]); j <= Convert.ToInt32(pages[1]); j++)
+                            {
+                                // Range ends past the last page are skipped without error. For a
+                                // 4-page file, "3-9" yields pages 3 and 4.
+                                if (j <= document.PageCount)
+                                {
+                                    PdfPage page = document.Pages[j - 1];
+                                    output.AddPage(page);
+                                }
+                            }
+                            // An entry that selects no page writes no file, but its number `i` is
+                            // still used up. This leaves gaps such as name_1 and name_3.
+                            if (output.PageCount >= 1)
+                            {
+                                string watermark = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                                #region Watermark
+                                foreach (PdfPage currentPage in output.Pages)
+                                {
+                                    // `Append` draws on top of the existing page content instead
+                                    // of under it.
+                                    XGraphics gfx = XGraphics.FromPdfPage(currentPage, XGraphicsPdfPageOptions.Append);
+
+                                    // Create a font
+                                    XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
+                                    // Measure the size of the string im graphical units
+                                    XSize size = gfx.MeasureString(watermark, font);
+                                    // Translate the center of the page
+                                    gfx.TranslateTransform(currentPage.Width / 2, currentPage.Height / 2);
+                                    // Rotate the coordinate system
+                                    gfx.RotateTransform(-Math.Atan(currentPage.Height / currentPage.Width) * 180 / Math.PI);
+                                    // Reset the coordinate system
+                                    gfx.TranslateTransform(-currentPage.Width / 2, -currentPage.Height / 2);
+                                    // With `Near` alignment the point is the text's top-left
+                                    // corner. Subtracting half the measured size from the page
+                                    // centre therefore centres the text.
+                                    XStringFormat format = new XStringFormat();
+                                    format.Alignment = XStringAlignment.Near;
+                                    format.LineAlignment = XLineAlignment.Near;
+                                    // Opaque black; the alpha value 255 gives no transparency.
+                                    XBrush brush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
+                                    // Draw the string
+                                    gfx.DrawString(watermark, font, brush, new XPoint((currentPage.Width - size.Width) / 2, (currentPage.Height - size.Height) / 2), format);
+                                }
+                                #endregion
+
+                                // When checked, each source gets its own subfolder named after the
+                                // file. `CreateDirectory` does nothing if the folder already
+                                // exists.
+                                if (checkBox3.Checked)
+                                {
+                                    Directory.CreateDirectory(textBoxSavepath.Text + "\\" + fname);
+                                    // An existing file with the same name is overwritten.
+                                    output.Save(textBoxSavepath.Text + "\\" + fname + "\\" + string.Format("{0}_{1}.pdf", fname, (i + 1)));
+                                }
+                                else
+                                {
+                                    output.Save(textBoxSavepath.Text + "\\" + string.Format("{0}_{1}.pdf", fname, (i + 1)));
+                                }
+                            }
+                        }
+                        else
+                        {
+                            PdfDocument output = new PdfDocument();
+                            if (document.Version < 12) output.Version = 12;
+                            else output.Version = document.Version;
+                            if (checkBoxMeta.Checked)
+                            {
+                                output.Info.Title = document.Info.Title;
+                                output.Info.Author = document.Info.Author;
+                                output.Info.Subject = document.Info.Subject;
+                                output.Info.Keywords = document.Info.Keywords;
+                            }
+                            else
+                            {
+                                output.Info.Title = textBoxMTitle.Text;
+                                output.Info.Author = textBoxMAuthor.Text;
+                                output.Info.Subject = textBoxMSubject.Text;
+                                output.Info.Keywords = textBoxMKeywords.Text;
+                            }
+                            output.Info.ModificationDate = DateTime.Now;
+                            {
+                                // A single page past the end is skipped, so no file is written for
+                                // that entry.
+                                if (Convert.ToInt32(pagelist[i]) <= document.PageCount)
+                                {
+                                    PdfPage page = document.Pages[Convert.ToInt32(pagelist[i]) - 1];
+                                    output.AddPage(page);
+                                }
+                            }
+                            if (output.PageCount >= 1)
+                            {
+                                string watermark = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                                #region Watermark
+                                foreach (PdfPage currentPage in output.Pages)
+                                {
+                                    XGraphics gfx = XGraphics.FromPdfPage(currentPage, XGraphicsPdfPageOptions.Append);
+
+                                    // Create a font
+                                    XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
+                                    // Measure the size of the string im graphical units
+                                    XSize size = gfx.MeasureString(watermark, font);
+                                    // Translate the center of the page
+                                    gfx.TranslateTransform(currentPage.Width / 2, currentPage.Height / 2);
+                                    // Rotate the coordinate system
+                                    gfx.RotateTransform(-Math.Atan(currentPage.Height / currentPage.Width) * 180 / Math.PI);
+                                    // Reset the coordinate system
+                                    gfx.TranslateTransform(-currentPage.Width / 2, -currentPage.Height / 2);
+                                    XStringFormat format = new XStringFormat();
+                                    format.Alignment = XStringAlignment.Near;
+                                    format.LineAlignment = XLineAlignment.Near;
+                                    XBrush brush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
+                                    // Draw the string
+                                    gfx.DrawString(watermark, font, brush, new XPoint((currentPage.Width - size.Width) / 2, (currentPage.Height - size.Height) / 2), format);
+                                }
+                                #endregion
+
+                                if (checkBox3.Checked)
+                                {
+                                    Directory.CreateDirectory(textBoxSavepath.Text + "\\" + fname);
+                                    output.Save(textBoxSavepath.Text + "\\" + fname + "\\" + string.Format("{0}_{1}.pdf", fname, (i + 1)));
+                                }
+                                else
+                                {
+                                    output.Save(textBoxSavepath.Text + "\\" + string.Format("{0}_{1}.pdf", fname, (i + 1)));
+                                }
+                            }
+                        }
+                    }
+                    // Progress advances once per source file, matching `Maximum` set from the
+                    // list's item count.
+                    progressBar1.Value = progressBar1.Value + 1;
+                    fileno1 += 1;
+                }
+
+                MessageBox.Show("PDF files splitted successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                progressBar1.Value = 0; progressBar1.Visible = false;
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show("Invalid Command! " + err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                progressBar1.Value = 0; progressBar1.Visible = false;
+            }
+        }
+        #endregion
     }
 }

@@ -11,6 +11,331 @@ namespace PDFSMPro
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
+        //merge methods
+        private void merge1()
+        {
+            try
+            {
+                this.progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                // The progress bar steps once per file, not per page, so its maximum is the file
+                // count.
+                this.progressBar1.Maximum = this.listView1.Items.Count;
+                PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
+                int num = 0;
+                foreach (string str in this.files)
+                {
+                    string str2 = null;
+                    // Files are told apart only by a case-insensitive "pdf" ending. Any other file
+                    // is loaded as an image.
+                    str2 = str.ToLower();
+                    if (str2.EndsWith("pdf"))
+                    {
+                        // Import mode is needed so pages can be copied into another document.
+                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(str, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+                        // The metadata is written again for each PDF. The last write wins, and the
+                        // values do not depend on the source file.
+                        document.Info.Title = this.textBoxMTitle.Text;
+                        document.Info.Author = this.textBoxMAuthor.Text;
+                        document.Info.Subject = this.textBoxMSubject.Text;
+                        document.Info.Keywords = this.textBoxMKeywords.Text;
+                        document.Info.Creator = "RalvoTec PDF Split & Merge Pro";
+                        document.Info.ModificationDate = DateTime.Now;
+                        int pageCount = document2.PageCount;
+                        for (int i = 0; i < pageCount; i++)
+                        {
+                            PdfSharp.Pdf.PdfPage page = document2.Pages[i];
+                            document.AddPage(page);
+                            num++;
+                        }
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                    }
+                    else
+                    {
+                        // num counts every page added so far, so Pages[num] is the page just
+                        // created. num must rise on both branches or later images would draw onto
+                        // an earlier page.
+                        PdfSharp.Pdf.PdfPage page2 = document.AddPage();
+                        PdfSharp.Drawing.XGraphics graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[num]);
+                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
+                        double width = 0.0;
+                        double height = 0.0;
+                        // 0x48 is 72, the number of PDF points per inch. For example, 1200 px at
+                        // 300 dpi gives 1200 × 72 / 300 = 288 pt.
+                        width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 0x48) / image.VerticalResolution;
+                        // The page keeps its default size unless the image is larger in a
+                        // dimension. In that case the page grows to the image size on that axis,
+                        // and the image is centred on the other axis.
+                        if ((width > page2.Width) && (height < page2.Height))
+                        {
+                            page2.Width = width;
+                            graphics.DrawImage(image, 0.0, (page2.Height - height) / 2.0);
+                        }
+                        else if ((height > page2.Height) && (width < page2.Width))
+                        {
+                            page2.Height = height;
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, 0.0);
+                        }
+                        else if ((width > page2.Width) && (height > page2.Height))
+                        {
+                            page2.Width = width;
+                            page2.Height = height;
+                            graphics.DrawImage(image, 0, 0);
+                        }
+                        else
+                        {
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, (page2.Height - height) / 2.0);
+                        }
+                        graphics.Dispose();
+                        image.Dispose();
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                        num++;
+                    }
+                }
+                // The watermark is drawn only after all pages are added, so imported pages and
+                // image pages both get it. Append mode draws over the existing page content.
+                string text = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                foreach (PdfSharp.Pdf.PdfPage page2 in document.Pages)
+                {
+                    PdfSharp.Drawing.XGraphics graphics2 = PdfSharp.Drawing.XGraphics.FromPdfPage(page2, PdfSharp.Drawing.XGraphicsPdfPageOptions.Append);
+                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyleEx.Bold);
+                    PdfSharp.Drawing.XSize size2 = graphics2.MeasureString(text, font);
+                    graphics2.TranslateTransform(page2.Width / 2.0, page2.Height / 2.0);
+                    // Rotates the text along the page diagonal. For a 595 × 842 pt page,
+                    // atan(842/595) ≈ 54.7°, and the minus sign makes the text rise from
+                    // bottom-left toward top-right. Translating to the centre first and back
+                    // afterwards makes the rotation turn about the page centre.
+                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / 3.1415926535897931);
+                    graphics2.TranslateTransform(-page2.Width / 2.0, -page2.Height / 2.0);
+                    PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
+                    format.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
+                    format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
+                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(0xff, 0, 0, 0));
+                    // Near alignment makes the point the text's top-left corner. Taking half the
+                    // measured size off the page centre centres the string.
+                    graphics2.DrawString(text, font, brush, new PdfSharp.Drawing.XPoint((page2.Width - size2.Width) / 2.0, (page2.Height - size2.Height) / 2.0), format);
+                }
+                document.Save(this.textBoxSavepath.Text);
+                System.Windows.Forms.MessageBox.Show("PDF files merged successfully.", "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+            catch (Exception exception)
+            {
+                System.Windows.Forms.MessageBox.Show("Invalid Command! " + exception.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Same as merge1, but from each PDF it takes only pages R1 to R2, counted from 1 and both
+        /// ends included. Images are still added whole.
+        /// </summary>
+        private void merge2()
+        {
+            try
+            {
+                this.progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                this.progressBar1.Maximum = this.listView1.Items.Count;
+                PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
+                int num = 0;
+                foreach (string str in this.files)
+                {
+                    string str2 = null;
+                    str2 = str.ToLower();
+                    if (str2.EndsWith("pdf"))
+                    {
+                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(str, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+                        document.Info.Title = this.textBoxMTitle.Text;
+                        document.Info.Author = this.textBoxMAuthor.Text;
+                        document.Info.Subject = this.textBoxMSubject.Text;
+                        document.Info.Keywords = this.textBoxMKeywords.Text;
+                        document.Info.Creator = "RalvoTec PDF Split & Merge Pro";
+                        document.Info.ModificationDate = DateTime.Now;
+                        int pageCount = document2.PageCount;
+                        // R1 is changed to a 0-based index and R2 is used as an exclusive bound.
+                        // For example, R1=3 and R2=5 give indexes 2 to 4, which are pages 3, 4 and
+                        // 5.
+                        for (int i = Convert.ToInt32(decimal.Subtract(this.R1.Value, new decimal(1))); i < Convert.ToInt32(this.R2.Value); i++)
+                        {
+                            // Indexes past the end of a shorter PDF are skipped, so a range larger
+                            // than a file adds only the pages that exist. If R1 is greater than
+                            // R2, no pages are added.
+                            if (i < document2.PageCount)
+                            {
+                                PdfSharp.Pdf.PdfPage page = document2.Pages[i];
+                                document.AddPage(page);
+                                num++;
+                            }
+                        }
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                    }
+                    else
+                    {
+                        PdfSharp.Pdf.PdfPage page2 = document.AddPage();
+                        PdfSharp.Drawing.XGraphics graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[num]);
+                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
+                        double width = 0.0;
+                        double height = 0.0;
+                        width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 0x48) / image.VerticalResolution;
+                        if ((width > page2.Width) && (height < page2.Height))
+                        {
+                            page2.Width = width;
+                            graphics.DrawImage(image, 0.0, (page2.Height - height) / 2.0);
+                        }
+                        else if ((height > page2.Height) && (width < page2.Width))
+                        {
+                            page2.Height = height;
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, 0.0);
+                        }
+                        else if ((width > page2.Width) && (height > page2.Height))
+                        {
+                            page2.Width = width;
+                            page2.Height = height;
+                            graphics.DrawImage(image, 0, 0);
+                        }
+                        else
+                        {
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, (page2.Height - height) / 2.0);
+                        }
+                        graphics.Dispose();
+                        image.Dispose();
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                        num++;
+                    }
+                }
+                string text = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                foreach (PdfSharp.Pdf.PdfPage page2 in document.Pages)
+                {
+                    PdfSharp.Drawing.XGraphics graphics2 = PdfSharp.Drawing.XGraphics.FromPdfPage(page2, PdfSharp.Drawing.XGraphicsPdfPageOptions.Append);
+                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyleEx.Bold);
+                    PdfSharp.Drawing.XSize size2 = graphics2.MeasureString(text, font);
+                    graphics2.TranslateTransform(page2.Width / 2.0, page2.Height / 2.0);
+                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / 3.1415926535897931);
+                    graphics2.TranslateTransform(-page2.Width / 2.0, -page2.Height / 2.0);
+                    PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
+                    format.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
+                    format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
+                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(0xff, 0, 0, 0));
+                    graphics2.DrawString(text, font, brush, new PdfSharp.Drawing.XPoint((page2.Width - size2.Width) / 2.0, (page2.Height - size2.Height) / 2.0), format);
+                }
+                document.Save(this.textBoxSavepath.Text);
+                System.Windows.Forms.MessageBox.Show("PDF files merged successfully.", "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+            catch (Exception exception)
+            {
+                System.Windows.Forms.MessageBox.Show("Invalid Command! " + exception.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Same as merge1, but from each PDF it takes only the odd pages, counted from 1. Images
+        /// are still added whole.
+        /// </summary>
+        private void merge3()
+        {
+            try
+            {
+                this.progressBar1.Visible = true;
+                this.progressBar1.Minimum = 0;
+                this.progressBar1.Maximum = this.listView1.Items.Count;
+                PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
+                int num = 0;
+                foreach (string str in this.files)
+                {
+                    string str2 = null;
+                    str2 = str.ToLower();
+                    if (str2.EndsWith("pdf"))
+                    {
+                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(str, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+                        document.Info.Title = this.textBoxMTitle.Text;
+                        document.Info.Author = this.textBoxMAuthor.Text;
+                        document.Info.Subject = this.textBoxMSubject.Text;
+                        document.Info.Keywords = this.textBoxMKeywords.Text;
+                        document.Info.Creator = "RalvoTec PDF Split & Merge Pro";
+                        document.Info.ModificationDate = DateTime.Now;
+                        int pageCount = document2.PageCount;
+                        // Stepping by 2 from index 0 gives pages 1, 3, 5 and so on. A 5-page file
+                        // gives 3 pages.
+                        for (int i = 0; i < pageCount; i += 2)
+                        {
+                            PdfSharp.Pdf.PdfPage page = document2.Pages[i];
+                            document.AddPage(page);
+                            num++;
+                        }
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                    }
+                    else
+                    {
+                        PdfSharp.Pdf.PdfPage page2 = document.AddPage();
+                        PdfSharp.Drawing.XGraphics graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[num]);
+                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
+                        double width = 0.0;
+                        double height = 0.0;
+                        width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 0x48) / image.VerticalResolution;
+                        if ((width > page2.Width) && (height < page2.Height))
+                        {
+                            page2.Width = width;
+                            graphics.DrawImage(image, 0.0, (page2.Height - height) / 2.0);
+                        }
+                        else if ((height > page2.Height) && (width < page2.Width))
+                        {
+                            page2.Height = height;
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, 0.0);
+                        }
+                        else if ((width > page2.Width) && (height > page2.Height))
+                        {
+                            page2.Width = width;
+                            page2.Height = height;
+                            graphics.DrawImage(image, 0, 0);
+                        }
+                        else
+                        {
+                            graphics.DrawImage(image, (page2.Width - width) / 2.0, (page2.Height - height) / 2.0);
+                        }
+                        graphics.Dispose();
+                        image.Dispose();
+                        this.progressBar1.Value = this.progressBar1.Value + 1;
+                        num++;
+                    }
+                }
+                string text = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                foreach (PdfSharp.Pdf.PdfPage page2 in document.Pages)
+                {
+                    PdfSharp.Drawing.XGraphics graphics2 = PdfSharp.Drawing.XGraphics.FromPdfPage(page2, PdfSharp.Drawing.XGraphicsPdfPageOptions.Append);
+                    PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyleEx.Bold);
+                    PdfSharp.Drawing.XSize size2 = graphics2.MeasureString(text, font);
+                    graphics2.TranslateTransform(page2.Width / 2.0, page2.Height / 2.0);
+                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / 3.1415926535897931);
+                    graphics2.TranslateTransform(-page2.Width / 2.0, -page2.Height / 2.0);
+                    PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
+                    format.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
+                    format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
+                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(0xff, 0, 0, 0));
+                    graphics2.DrawString(text, font, brush, new PdfSharp.Drawing.XPoint((page2.Width - size2.Width) / 2.0, (page2.Height - size2.Height) / 2.0), format);
+                }
+                document.Save(this.textBoxSavepath.Text);
+                System.Windows.Forms.MessageBox.Show("PDF files merged successfully.", "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+            catch (Exception exception)
+            {
+                System.Windows.Forms.MessageBox.Show("Invalid Command! " + exception.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                this.progressBar1.Value = 0;
+                this.progressBar1.Visible = false;
+            }
+        }
+
         /// <summary>
         /// Builds one PDF from every entry in files, taking only the even-numbered pages (2, 4, 6,
         /// …) of each PDF and one page per image, then watermarks every page and saves to
@@ -493,111 +818,6 @@ namespace PDFSMPro
                 }
                 pdf.Save(textBoxSavepath.Text);
                 MessageBox.Show("PDF files merged successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                progressBar1.Value = 0;
-                progressBar1.Visible = false;
-            }
-            catch (Exception ed)
-            {
-                MessageBox.Show("Invalid Command! " + ed.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                progressBar1.Value = 0;
-                progressBar1.Visible = false;
-
-            }
-        }
-
-        /// <summary>
-        /// Splits every PDF in files into parts of AR pages, each watermarked and saved as a
-        /// separate file.
-        /// </summary>
-        private void Split1()
-        {
-            try
-            {
-                progressBar1.Visible = true;
-                this.progressBar1.Minimum = 0;
-                this.progressBar1.Maximum = this.listView1.Items.Count; 
-                foreach (String spt in files)
-                {
-                    PdfDocument pdf = PdfReader.Open(@spt, PdfDocumentOpenMode.Import);
-                    String name = Path.GetFileNameWithoutExtension(@spt);
-                    int i = 0;
-                    // j is the zero-based first page of each part; with AR = 5 and 12 pages, parts
-                    // start at 0, 5 and 10, and the last holds only two pages.
-                    for (int j = 0; j < pdf.PageCount; j += System.Convert.ToInt32(AR.Value))
-                    {
-                        PdfDocument spt1 = new PdfDocument();
-                        // Version 12 stands for PDF 1.2; parts are never written below it but keep
-                        // a higher source version.
-                        if (pdf.Version < 12)
-                        {
-                            spt1.Version = 12;
-                        }
-                        else
-                        {
-                            spt1.Version = pdf.Version;
-                        }
-                        spt1.Info.Creator = pdf.Info.Creator;
-                        // When checked, each part keeps the source document's metadata; otherwise
-                        // the text-box values are used for every part.
-                        if (checkBoxMeta.Checked == true)
-                        {
-                            spt1.Info.Title = pdf.Info.Title;
-                            spt1.Info.Author = pdf.Info.Author;
-                            spt1.Info.Subject = pdf.Info.Subject;
-                            spt1.Info.Keywords = pdf.Info.Keywords;
-                        }
-                        else
-                        {
-                            spt1.Info.Title = textBoxMTitle.Text;
-                            spt1.Info.Author = textBoxMAuthor.Text;
-                            spt1.Info.Subject = textBoxMSubject.Text;
-                            spt1.Info.Keywords = textBoxMKeywords.Text;
-                        }
-                        spt1.Info.ModificationDate = DateTime.Now;
-                        for (i = j; i < j + System.Convert.ToInt32(AR.Value); i++)
-                        {
-                            // Stops the last, shorter part from reading past the end of the
-                            // document.
-                            if (i < pdf.PageCount)
-                            {
-                                spt1.AddPage(pdf.Pages[i]);
-                            }
-                        }
-                        String text1 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
-                        foreach (PdfPage page in spt1.Pages)
-                        {
-                            XGraphics gfx = XGraphics.FromPdfPage(page, XGraphicsPdfPageOptions.Append);
-                            XFont font = new XFont("Georgia", 25, XFontStyleEx.Bold);
-                            XSize textsize = gfx.MeasureString(text1, font);
-                            gfx.TranslateTransform(page.Width / 2, page.Height / 2);
-                            gfx.RotateTransform(-Math.Atan(page.Height / page.Width) * 180 / Math.PI);
-                            gfx.TranslateTransform(-page.Width / 2, -page.Height / 2);
-                            XStringFormat textformat = new XStringFormat();
-                            textformat.Alignment = XStringAlignment.Near;
-                            textformat.LineAlignment = XLineAlignment.Near;
-                            XBrush textbrush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
-                            gfx.DrawString(text1, font, textbrush, new XPoint((page.Width - textsize.Width) / 2, (page.Height - textsize.Height) / 2), textformat);
-                        }
-                        if (checkBox3.Checked == true)
-                        {
-                            // CreateDirectory does nothing if the folder already exists, so
-                            // repeated runs into the same folder do not fail here.
-                            Directory.CreateDirectory(textBoxSavepath.Text + "\\" + name);
-                            // Parts are named by their first 1-based page number, e.g.
-                            // report_1.pdf, report_6.pdf, report_11.pdf; an existing file with the
-                            // same name is overwritten by Save.
-                            spt1.Save(textBoxSavepath.Text + "\\" + name + "\\" + string.Format("{0}_{1}.pdf", name, (j + 1).ToString()));
-                        }
-                        else
-                        {
-                            spt1.Save(textBoxSavepath.Text + "\\" + string.Format("{0}_{1}.pdf", name, (j + 1).ToString()));
-                        }
-                        i = 0;
-                    }
-                    // The bar advances once per source file, not per part.
-                    progressBar1.Value = progressBar1.Value + 1;
-                }
-                MessageBox.Show("PDF files splitted successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 progressBar1.Value = 0;
                 progressBar1.Visible = false;
             }
