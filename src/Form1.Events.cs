@@ -18,8 +18,8 @@ namespace PDFSMPro
 
         /// <summary>
         /// Adds the files picked in the dialog to the list. Each row's columns are: 0 pages to
-        /// remove, 1 file name, 2 page count, 3 type, 4 full path. Remove6 reads columns 0 and 2 by
-        /// position.
+        /// remove, 1 file name, 2 page count, 3 type, 4 full path. RemoveCustom reads columns 0
+        /// and 2 by position.
         /// </summary>
         private void ADDFiles()
         {
@@ -41,7 +41,7 @@ namespace PDFSMPro
                             try
                             {
                                 PdfDocument inDocument = PdfReader.Open(fn, PdfDocumentOpenMode.Import);
-                                // The empty column 0 means no page list of its own, so Remove6
+                                // The empty column 0 means no page list of its own, so RemoveCustom
                                 // falls back to the custom box or the full range.
                                 ListViewItem list = new ListViewItem("");
                                 list.SubItems.Add(Path.GetFileName(fn));

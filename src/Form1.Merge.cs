@@ -12,7 +12,7 @@ namespace PDFSMPro
     public partial class Form1 : System.Windows.Forms.Form
     {
         //merge methods
-        private void merge1()
+        private void MergeAll()
         {
             try
             {
@@ -130,10 +130,10 @@ namespace PDFSMPro
         }
 
         /// <summary>
-        /// Same as merge1, but from each PDF it takes only pages R1 to R2, counted from 1 and both
+        /// Same as MergeAll, but from each PDF it takes only pages R1 to R2, counted from 1 and both
         /// ends included. Images are still added whole.
         /// </summary>
-        private void merge2()
+        private void MergeRange()
         {
             try
             {
@@ -237,10 +237,10 @@ namespace PDFSMPro
         }
 
         /// <summary>
-        /// Same as merge1, but from each PDF it takes only the odd pages, counted from 1. Images
+        /// Same as MergeAll, but from each PDF it takes only the odd pages, counted from 1. Images
         /// are still added whole.
         /// </summary>
-        private void merge3()
+        private void MergeOdd()
         {
             try
             {
@@ -341,7 +341,7 @@ namespace PDFSMPro
         /// …) of each PDF and one page per image, then watermarks every page and saves to
         /// textBoxSavepath.
         /// </summary>
-        private void merge4()
+        private void MergeEven()
         {
             try
             {
@@ -471,7 +471,7 @@ namespace PDFSMPro
         /// Builds one PDF using a per-file page list such as "3,5-7", which yields pages 3, 5, 6
         /// and 7 (1-based).
         /// </summary>
-        private void merge5()
+        private void MergeCustom()
         {
             try
             {
@@ -619,7 +619,7 @@ namespace PDFSMPro
         /// Builds one PDF from the range OR1 to OR2 (1-based, inclusive) of each PDF, keeping only
         /// odd page numbers.
         /// </summary>
-        private void merge6()
+        private void MergeOddInRange()
         {
             try
             {
@@ -728,7 +728,7 @@ namespace PDFSMPro
         /// <summary>
         /// Same as the odd-page range merge but from ER1 to ER2, keeping even page numbers.
         /// </summary>
-        private void merge7()
+        private void MergeEvenInRange()
         {
             try
             {

@@ -14,7 +14,7 @@ namespace PDFSMPro
         /// Drops the inclusive 1-based page range `R1`..`R2` from every file and writes the rest to
         /// name_removed.pdf.
         /// </summary>
-        private void Remove1()
+        private void RemoveRange()
         {
             try
             {
@@ -102,7 +102,7 @@ namespace PDFSMPro
         /// Drops the odd-numbered pages. Index 1 is page 2, so only pages 2, 4, 6 and so on are
         /// kept. A one-page file keeps nothing and is not saved.
         /// </summary>
-        private void Remove2()
+        private void RemoveOdd()
         {
             try
             {
@@ -180,7 +180,7 @@ namespace PDFSMPro
         /// Within the inclusive 1-based range `OR1`..`OR2`, drops pages at even indexes, which are
         /// the odd page numbers. All pages outside the range are kept.
         /// </summary>
-        private void Remove3()
+        private void RemoveOddInRange()
         {
             try
             {
@@ -264,7 +264,7 @@ namespace PDFSMPro
         /// Drops the even-numbered pages by keeping indexes 0, 2, 4 and so on, which are pages 1, 3
         /// and 5.
         /// </summary>
-        private void Remove4()
+        private void RemoveEven()
         {
             try
             {
@@ -342,7 +342,7 @@ namespace PDFSMPro
         /// Within the inclusive 1-based range `ER1`..`ER2`, drops pages at odd indexes, which are
         /// the even page numbers. All pages outside the range are kept.
         /// </summary>
-        private void Remove5()
+        private void RemoveEvenInRange()
         {
             try
             {
@@ -428,7 +428,7 @@ namespace PDFSMPro
         /// for the current file, so the order of files and the order of listView1 rows have to
         /// match.
         /// </summary>
-        private void Remove6()
+        private void RemoveCustom()
         {
             try
             {

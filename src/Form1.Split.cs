@@ -17,7 +17,7 @@ namespace PDFSMPro
         /// Splits every PDF in files into parts of AR pages, each watermarked and saved as a
         /// separate file.
         /// </summary>
-        private void Split1()
+        private void SplitAll()
         {
             try
             {
@@ -122,7 +122,7 @@ namespace PDFSMPro
         /// Splits each file in files into parts of PR pages taken from the range R1..R2 (1-based,
         /// inclusive), with one output document per part.
         /// </summary>
-        private void Split2()
+        private void SplitRange()
         {
             try
             {
@@ -248,7 +248,7 @@ namespace PDFSMPro
         /// Writes every odd page (1, 3, 5, ...) of each file as its own one-page document. i is a
         /// 0-based index, so stepping by 2 from 0 visits the odd page numbers.
         /// </summary>
-        private void Split3()
+        private void SplitOdd()
         {
             try
             {
@@ -338,7 +338,7 @@ namespace PDFSMPro
         /// Writes single odd pages from the range OR1..OR2 (1-based). Every page in the range is
         /// loaded and watermarked, but only odd-numbered ones are saved.
         /// </summary>
-        private void Split4()
+        private void SplitOddInRange()
         {
             try
             {
@@ -435,7 +435,7 @@ namespace PDFSMPro
         /// <summary>
         /// Writes every even page (2, 4, 6, ...) of each file as its own one-page document.
         /// </summary>
-        private void Split5()
+        private void SplitEven()
         {
             try
             {
@@ -521,7 +521,7 @@ namespace PDFSMPro
         /// <summary>
         /// Writes single even pages from the range ER1..ER2 (1-based), one document per page.
         /// </summary>
-        private void Split6()
+        private void SplitEvenInRange()
         {
             try
             {
@@ -619,7 +619,7 @@ namespace PDFSMPro
         /// and `listView1.Items` are read by the same position, so both must hold the same files in
         /// the same order.
         /// </summary>
-        private void Split7()
+        private void SplitCustom()
         {
             try
             {

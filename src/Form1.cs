@@ -407,11 +407,11 @@ namespace PDFSMPro
             {
                 if (this.RBPall.Checked)
                 {
-                    this.merge1();
+                    this.MergeAll();
                 }
                 else if (this.RBPrange.Checked)
                 {
-                    this.merge2();
+                    this.MergeRange();
                 }
                 else if (this.RBodd.Checked)
                 {
@@ -419,64 +419,64 @@ namespace PDFSMPro
                     // the range on panel1 or panel2, which those checkboxes enable.
                     if (this.checkBox1.Checked)
                     {
-                        this.merge6();
+                        this.MergeOddInRange();
                     }
                     else
                     {
-                        this.merge3();
+                        this.MergeOdd();
                     }
                 }
                 else if (this.RBeven.Checked)
                 {
                     if (this.checkBox2.Checked)
                     {
-                        this.merge7();
+                        this.MergeEvenInRange();
                     }
                     else
                     {
-                        this.merge4();
+                        this.MergeEven();
                     }
                 }
                 else if (this.RBcustom.Checked)
                 {
-                    this.merge5();
+                    this.MergeCustom();
                 }
             }
             else if (this.radioSplit.Checked)
             {
                 if (this.RBPall.Checked)
                 {
-                    this.Split1();
+                    this.SplitAll();
                 }
                 else if (this.RBPrange.Checked)
                 {
-                    this.Split2();
+                    this.SplitRange();
                 }
                 else if (this.RBodd.Checked)
                 {
                     if (this.checkBox1.Checked)
                     {
-                        this.Split4();
+                        this.SplitOddInRange();
                     }
                     else
                     {
-                        this.Split3();
+                        this.SplitOdd();
                     }
                 }
                 else if (this.RBeven.Checked)
                 {
                     if (this.checkBox2.Checked)
                     {
-                        this.Split6();
+                        this.SplitEvenInRange();
                     }
                     else
                     {
-                        this.Split5();
+                        this.SplitEven();
                     }
                 }
                 else if (this.RBcustom.Checked)
                 {
-                    this.Split7();
+                    this.SplitCustom();
                 }
             }
             else if (this.radioRemove.Checked)
@@ -487,33 +487,33 @@ namespace PDFSMPro
                 {
                     if (this.RBPrange.Checked)
                     {
-                        this.Remove1();
+                        this.RemoveRange();
                     }
                     else if (this.RBodd.Checked)
                     {
                         if (this.checkBox1.Checked)
                         {
-                            this.Remove3();
+                            this.RemoveOddInRange();
                         }
                         else
                         {
-                            this.Remove2();
+                            this.RemoveOdd();
                         }
                     }
                     else if (this.RBeven.Checked)
                     {
                         if (this.checkBox2.Checked)
                         {
-                            this.Remove5();
+                            this.RemoveEvenInRange();
                         }
                         else
                         {
-                            this.Remove4();
+                            this.RemoveEven();
                         }
                     }
                     else if (this.RBcustom.Checked)
                     {
-                        this.Remove6();
+                        this.RemoveCustom();
                     }
                 }
             }
