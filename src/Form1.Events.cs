@@ -116,7 +116,7 @@ namespace PDFSMPro
                 DialogResult result = this.folderBrowserDialog1.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    string dir = this.folderBrowserDialog1.SelectedPath.ToString();
+                    string dir = this.folderBrowserDialog1.SelectedPath;
                     // The files come in the order Directory.GetFiles returns them, which is the
                     // processing order later.
                     foreach (string fn in Directory.GetFiles(dir))
@@ -126,12 +126,12 @@ namespace PDFSMPro
                         {
                             try
                             {
-                                PdfDocument inDocument = PdfReader.Open(fn.ToString(), PdfDocumentOpenMode.Import);
+                                PdfDocument inDocument = PdfReader.Open(fn, PdfDocumentOpenMode.Import);
                                 ListViewItem list = new ListViewItem("");
-                                list.SubItems.Add(Path.GetFileName(fn.ToString()));
+                                list.SubItems.Add(Path.GetFileName(fn));
                                 list.SubItems.Add(inDocument.PageCount.ToString());
-                                list.SubItems.Add((Path.GetExtension(fn.ToString()).Substring(1, 3)).ToUpper());
-                                list.SubItems.Add(fn.ToString());
+                                list.SubItems.Add((Path.GetExtension(fn).Substring(1, 3)).ToUpper());
+                                list.SubItems.Add(fn);
                                 this.listView1.Items.Add(list);
                                 Application.DoEvents();
                             }
@@ -143,10 +143,10 @@ namespace PDFSMPro
                                 if (ex.Message.ToLower() == @"A password is required to open the pdf document.".ToLower())
                                 {
                                     ListViewItem list = new ListViewItem("Error");
-                                    list.SubItems.Add(Path.GetFileName(fn.ToString()));
+                                    list.SubItems.Add(Path.GetFileName(fn));
                                     list.SubItems.Add("Error");
-                                    list.SubItems.Add((Path.GetExtension(fn.ToString()).Substring(1, 3)).ToUpper());
-                                    list.SubItems.Add(fn.ToString());
+                                    list.SubItems.Add((Path.GetExtension(fn).Substring(1, 3)).ToUpper());
+                                    list.SubItems.Add(fn);
                                     this.listView1.Items.Add(list);
                                     this.listView1.Items[this.listView1.Items.Count-1].SubItems[0].ForeColor = Color.Red;
                                     Application.DoEvents();
@@ -160,10 +160,10 @@ namespace PDFSMPro
                             // Images from a folder are taken only in merge mode, with the box
                             // checked and one of the listed extensions. ADDFiles applies none of
                             // these limits.
-                            list.SubItems.Add(Path.GetFileName(fn.ToString()));
+                            list.SubItems.Add(Path.GetFileName(fn));
                             list.SubItems.Add("1");
-                            list.SubItems.Add((Path.GetExtension(fn.ToString()).Substring(1, 3)).ToUpper());
-                            list.SubItems.Add(fn.ToString());
+                            list.SubItems.Add((Path.GetExtension(fn).Substring(1, 3)).ToUpper());
+                            list.SubItems.Add(fn);
                             this.listView1.Items.Add(list);
                             Application.DoEvents();
                         }
@@ -351,7 +351,7 @@ namespace PDFSMPro
                     result = this.folderBrowserDialog1.ShowDialog();
                     if (result == DialogResult.OK)
                     {
-                        this.textBoxSavepath.Text = this.folderBrowserDialog1.SelectedPath.ToString();
+                        this.textBoxSavepath.Text = this.folderBrowserDialog1.SelectedPath;
                     }
                 }
             }
@@ -639,9 +639,9 @@ namespace PDFSMPro
                 }
                 // Only the top folder is read, and files whose names don't end in .pdf are
                 // skipped.
-                foreach (string str2 in Directory.GetFiles(path))
+                foreach (string file in Directory.GetFiles(path))
                 {
-                    if (!str2.ToLower().EndsWith(".pdf"))
+                    if (!file.ToLower().EndsWith(".pdf"))
                     {
                         continue;
                     }
@@ -649,15 +649,15 @@ namespace PDFSMPro
                     {
                         ListViewItem item = null;
                         // Import mode is enough to read the page count for the list.
-                        PdfDocument document = PdfReader.Open(str2.ToString(), PdfDocumentOpenMode.Import);
+                        PdfDocument document = PdfReader.Open(file, PdfDocumentOpenMode.Import);
                         item = new ListViewItem("");
-                        item.SubItems.Add(Path.GetFileName(str2.ToString()));
+                        item.SubItems.Add(Path.GetFileName(file));
                         item.SubItems.Add(document.PageCount.ToString());
                         // Takes the three letters after the dot, so ".pdf" gives "PDF". Column 3
                         // is later compared with "PDF" to decide which context-menu actions apply.
-                        item.SubItems.Add(Path.GetExtension(str2.ToString()).Substring(1, 3).ToUpper());
+                        item.SubItems.Add(Path.GetExtension(file).Substring(1, 3).ToUpper());
                         // Column 4 holds the full path; the open menu item starts this path.
-                        item.SubItems.Add(str2.ToString());
+                        item.SubItems.Add(file);
                         this.listView1.Items.Add(item);
                         continue;
                     }
@@ -673,10 +673,10 @@ namespace PDFSMPro
                         ListViewItem item = null;
 
                         item = new ListViewItem("Error");
-                        item.SubItems.Add(Path.GetFileName(str2.ToString()));
+                        item.SubItems.Add(Path.GetFileName(file));
                         item.SubItems.Add("Error");
-                        item.SubItems.Add(Path.GetExtension(str2.ToString()).Substring(1, 3).ToUpper());
-                        item.SubItems.Add(str2.ToString());
+                        item.SubItems.Add(Path.GetExtension(file).Substring(1, 3).ToUpper());
+                        item.SubItems.Add(file);
                         this.listView1.Items.Add(item);
                         // The red first column marks the row that could not be opened.
                         this.listView1.Items[this.listView1.Items.Count - 1].SubItems[0].ForeColor = Color.Red;
@@ -738,16 +738,16 @@ namespace PDFSMPro
         /// </summary>
         private void Add(string[] files)
         {
-            foreach (string str3 in files)
+            foreach (string file in files)
             {
-                if (str3.ToLower().EndsWith(".pdf"))
+                if (file.ToLower().EndsWith(".pdf"))
                 {
-                    PdfDocument document = PdfReader.Open(str3, PdfDocumentOpenMode.Import);
+                    PdfDocument document = PdfReader.Open(file, PdfDocumentOpenMode.Import);
                     ListViewItem item = new ListViewItem("");
-                    item.SubItems.Add(Path.GetFileName(str3));
+                    item.SubItems.Add(Path.GetFileName(file));
                     item.SubItems.Add(document.PageCount.ToString());
-                    item.SubItems.Add(Path.GetExtension(str3).Substring(1, 3).ToUpper());
-                    item.SubItems.Add(str3);
+                    item.SubItems.Add(Path.GetExtension(file).Substring(1, 3).ToUpper());
+                    item.SubItems.Add(file);
                     this.listView1.Items.Add(item);
                     // Lets the list repaint between files while a long drop is read.
                     Application.DoEvents();

@@ -60,10 +60,10 @@ namespace PDFSMPro
                         PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
                         double width = 0.0;
                         double height = 0.0;
-                        // 0x48 is 72, the number of PDF points per inch. For example, 1200 px at
+                        // 72 is the number of PDF points per inch. For example, 1200 px at
                         // 300 dpi gives 1200 × 72 / 300 = 288 pt.
-                        width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
-                        height = (image.PixelHeight * 0x48) / image.VerticalResolution;
+                        width = (image.PixelWidth * 72) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 72) / image.VerticalResolution;
                         // The page keeps its default size unless the image is larger in a
                         // dimension. In that case the page grows to the image size on that axis,
                         // and the image is centred on the other axis.
@@ -106,12 +106,12 @@ namespace PDFSMPro
                     // atan(842/595) ≈ 54.7°, and the minus sign makes the text rise from
                     // bottom-left toward top-right. Translating to the centre first and back
                     // afterwards makes the rotation turn about the page centre.
-                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / 3.1415926535897931);
+                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / Math.PI);
                     graphics2.TranslateTransform(-page2.Width / 2.0, -page2.Height / 2.0);
                     PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
                     format.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
                     format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
-                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(0xff, 0, 0, 0));
+                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(255, 0, 0, 0));
                     // Near alignment makes the point the text's top-left corner. Taking half the
                     // measured size off the page centre centres the string.
                     graphics2.DrawString(text, font, brush, new PdfSharp.Drawing.XPoint((page2.Width - size2.Width) / 2.0, (page2.Height - size2.Height) / 2.0), format);
@@ -159,7 +159,7 @@ namespace PDFSMPro
                         // R1 is changed to a 0-based index and R2 is used as an exclusive bound.
                         // For example, R1=3 and R2=5 give indexes 2 to 4, which are pages 3, 4 and
                         // 5.
-                        for (int i = Convert.ToInt32(decimal.Subtract(this.R1.Value, new decimal(1))); i < Convert.ToInt32(this.R2.Value); i++)
+                        for (int i = Convert.ToInt32(this.R1.Value) - 1; i < Convert.ToInt32(this.R2.Value); i++)
                         {
                             // Indexes past the end of a shorter PDF are skipped, so a range larger
                             // than a file adds only the pages that exist. If R1 is greater than
@@ -180,8 +180,8 @@ namespace PDFSMPro
                         PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
                         double width = 0.0;
                         double height = 0.0;
-                        width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
-                        height = (image.PixelHeight * 0x48) / image.VerticalResolution;
+                        width = (image.PixelWidth * 72) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 72) / image.VerticalResolution;
                         if ((width > page2.Width) && (height < page2.Height))
                         {
                             page2.Width = width;
@@ -215,12 +215,12 @@ namespace PDFSMPro
                     PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyleEx.Bold);
                     PdfSharp.Drawing.XSize size2 = graphics2.MeasureString(text, font);
                     graphics2.TranslateTransform(page2.Width / 2.0, page2.Height / 2.0);
-                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / 3.1415926535897931);
+                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / Math.PI);
                     graphics2.TranslateTransform(-page2.Width / 2.0, -page2.Height / 2.0);
                     PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
                     format.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
                     format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
-                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(0xff, 0, 0, 0));
+                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(255, 0, 0, 0));
                     graphics2.DrawString(text, font, brush, new PdfSharp.Drawing.XPoint((page2.Width - size2.Width) / 2.0, (page2.Height - size2.Height) / 2.0), format);
                 }
                 document.Save(this.textBoxSavepath.Text);
@@ -280,8 +280,8 @@ namespace PDFSMPro
                         PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
                         double width = 0.0;
                         double height = 0.0;
-                        width = (image.PixelWidth * 0x48) / image.HorizontalResolution;
-                        height = (image.PixelHeight * 0x48) / image.VerticalResolution;
+                        width = (image.PixelWidth * 72) / image.HorizontalResolution;
+                        height = (image.PixelHeight * 72) / image.VerticalResolution;
                         if ((width > page2.Width) && (height < page2.Height))
                         {
                             page2.Width = width;
@@ -315,12 +315,12 @@ namespace PDFSMPro
                     PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Georgia", 25.0, PdfSharp.Drawing.XFontStyleEx.Bold);
                     PdfSharp.Drawing.XSize size2 = graphics2.MeasureString(text, font);
                     graphics2.TranslateTransform(page2.Width / 2.0, page2.Height / 2.0);
-                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / 3.1415926535897931);
+                    graphics2.RotateTransform((-Math.Atan(page2.Height / page2.Width) * 180.0) / Math.PI);
                     graphics2.TranslateTransform(-page2.Width / 2.0, -page2.Height / 2.0);
                     PdfSharp.Drawing.XStringFormat format = new PdfSharp.Drawing.XStringFormat();
                     format.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
                     format.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
-                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(0xff, 0, 0, 0));
+                    PdfSharp.Drawing.XBrush brush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(255, 0, 0, 0));
                     graphics2.DrawString(text, font, brush, new PdfSharp.Drawing.XPoint((page2.Width - size2.Width) / 2.0, (page2.Height - size2.Height) / 2.0), format);
                 }
                 document.Save(this.textBoxSavepath.Text);
@@ -499,7 +499,7 @@ namespace PDFSMPro
                         }
                         else
                         {
-                            a1 = System.Convert.ToString("1-" + listView1.Items[lop].SubItems[2].Text).Split(',');
+                            a1 = ("1-" + listView1.Items[lop].SubItems[2].Text).Split(',');
                         }
                     String extension = null;
                     extension = arry.ToLower();

@@ -459,7 +459,7 @@ namespace PDFSMPro
                             // If both are empty, the whole range "1-<page count>" is used, taken
                             // from column 2. That removes every page, so the result has no pages
                             // and the save below is skipped.
-                            pagesToRemove = Convert.ToString("1-" + listView1.Items[itemIndex].SubItems[2].Text).Split(',');
+                            pagesToRemove = ("1-" + listView1.Items[itemIndex].SubItems[2].Text).Split(',');
                         }
                     }
 

@@ -94,11 +94,11 @@ namespace PDFSMPro
                             // Parts are named by their first 1-based page number, e.g.
                             // report_1.pdf, report_6.pdf, report_11.pdf; an existing file with the
                             // same name is overwritten by Save.
-                            spt1.Save(textBoxSavepath.Text + "\\" + name + "\\" + string.Format("{0}_{1}.pdf", name, (j + 1).ToString()));
+                            spt1.Save(textBoxSavepath.Text + "\\" + name + "\\" + string.Format("{0}_{1}.pdf", name, (j + 1)));
                         }
                         else
                         {
-                            spt1.Save(textBoxSavepath.Text + "\\" + string.Format("{0}_{1}.pdf", name, (j + 1).ToString()));
+                            spt1.Save(textBoxSavepath.Text + "\\" + string.Format("{0}_{1}.pdf", name, (j + 1)));
                         }
                         i = 0;
                     }
@@ -184,14 +184,14 @@ namespace PDFSMPro
                                     op.AddPage(inputDocument.Pages[j]);
                                 }
                             }
-                            string text42 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                            string watermark = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
                             foreach (PdfPage pag in op.Pages)
                             {
                                 // Each page gets its own XGraphics, and the watermark is drawn on
                                 // top of the existing page content.
                                 XGraphics gfx = XGraphics.FromPdfPage(pag);
                                 XFont font = new XFont("Georgia", 25.0, XFontStyleEx.Bold);
-                                XSize size = gfx.MeasureString(text42, font);
+                                XSize size = gfx.MeasureString(watermark, font);
                                 // Translate, rotate, translate back turns the drawing about the
                                 // page centre, so the centred text stays centred after rotation.
                                 gfx.TranslateTransform(pag.Width / 2, pag.Height / 2);
@@ -208,7 +208,7 @@ namespace PDFSMPro
                                 // With Near alignment the point is the top-left of the text box,
                                 // so subtracting half the measured size centres the string on the
                                 // page.
-                                gfx.DrawString(text42, font, brush, new XPoint((pag.Width - size.Width) / 2, ((pag.Height - size.Height) / 2)), format);
+                                gfx.DrawString(watermark, font, brush, new XPoint((pag.Width - size.Width) / 2, ((pag.Height - size.Height) / 2)), format);
                             }
 
                             // checkBox3 puts each source file's parts into a subfolder named after
@@ -292,12 +292,12 @@ namespace PDFSMPro
                         op.Info.ModificationDate = DateTime.Now;
 
                         op.AddPage(inputDocument.Pages[i]);
-                        string text42 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                        string watermark = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
                         foreach (PdfPage pag in op.Pages)
                         {
                             XGraphics gfx = XGraphics.FromPdfPage(pag);
                             XFont font = new XFont("Georgia", 25.0, XFontStyleEx.Bold);
-                            XSize size = gfx.MeasureString(text42, font);
+                            XSize size = gfx.MeasureString(watermark, font);
                             gfx.TranslateTransform(pag.Width / 2, pag.Height / 2);
                             gfx.RotateTransform(-Math.Atan(pag.Height / pag.Width) * 180 / Math.PI);
                             gfx.TranslateTransform(-pag.Width / 2, -pag.Height / 2);
@@ -305,7 +305,7 @@ namespace PDFSMPro
                             format.Alignment = XStringAlignment.Near;
                             format.LineAlignment = XLineAlignment.Near;
                             XBrush brush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
-                            gfx.DrawString(text42, font, brush, new XPoint((pag.Width - size.Width) / 2, ((pag.Height - size.Height) / 2)), format);
+                            gfx.DrawString(watermark, font, brush, new XPoint((pag.Width - size.Width) / 2, ((pag.Height - size.Height) / 2)), format);
                         }
 
                         if (checkBox3.Checked)
@@ -387,12 +387,12 @@ namespace PDFSMPro
                         if (i < inputDocument.PageCount)
                         {
                             op.AddPage(inputDocument.Pages[i]);
-                            string text42 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                            string watermark = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
                             foreach (PdfPage pag in op.Pages)
                             {
                                 XGraphics gfx = XGraphics.FromPdfPage(pag);
                                 XFont font = new XFont("Georgia", 25.0, XFontStyleEx.Bold);
-                                XSize size = gfx.MeasureString(text42, font);
+                                XSize size = gfx.MeasureString(watermark, font);
                                 gfx.TranslateTransform(pag.Width / 2, pag.Height / 2);
                                 gfx.RotateTransform(-Math.Atan(pag.Height / pag.Width) * 180 / Math.PI);
                                 gfx.TranslateTransform(-pag.Width / 2, -pag.Height / 2);
@@ -400,7 +400,7 @@ namespace PDFSMPro
                                 format.Alignment = XStringAlignment.Near;
                                 format.LineAlignment = XLineAlignment.Near;
                                 XBrush brush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
-                                gfx.DrawString(text42, font, brush, new XPoint((pag.Width - size.Width) / 2, ((pag.Height - size.Height) / 2)), format);
+                                gfx.DrawString(watermark, font, brush, new XPoint((pag.Width - size.Width) / 2, ((pag.Height - size.Height) / 2)), format);
                             }
 
                             // An even 0-based index is an odd 1-based page number. For example,
@@ -478,12 +478,12 @@ namespace PDFSMPro
                         op.Info.ModificationDate = DateTime.Now;
 
                         op.AddPage(inputDocument.Pages[i]);
-                        string text42 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                        string watermark = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
                         foreach (PdfPage pag in op.Pages)
                         {
                             XGraphics gfx = XGraphics.FromPdfPage(pag);
                             XFont font = new XFont("Georgia", 25.0, XFontStyleEx.Bold);
-                            XSize size = gfx.MeasureString(text42, font);
+                            XSize size = gfx.MeasureString(watermark, font);
                             gfx.TranslateTransform(pag.Width / 2, pag.Height / 2);
                             gfx.RotateTransform(-Math.Atan(pag.Height / pag.Width) * 180 / Math.PI);
                             gfx.TranslateTransform(-pag.Width / 2, -pag.Height / 2);
@@ -491,7 +491,7 @@ namespace PDFSMPro
                             format.Alignment = XStringAlignment.Near;
                             format.LineAlignment = XLineAlignment.Near;
                             XBrush brush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
-                            gfx.DrawString(text42, font, brush, new XPoint((pag.Width - size.Width) / 2, ((pag.Height - size.Height) / 2)), format);
+                            gfx.DrawString(watermark, font, brush, new XPoint((pag.Width - size.Width) / 2, ((pag.Height - size.Height) / 2)), format);
                         }
 
                         if (checkBox3.Checked)
@@ -571,12 +571,12 @@ namespace PDFSMPro
                             if ((i % 2) != 0)
                             {
                                 op.AddPage(inputDocument.Pages[i]);
-                                string text42 = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
+                                string watermark = "Purchase RalvoTec PDF Split & Merge Pro to remove watermark";
                                 foreach (PdfPage pag in op.Pages)
                                 {
                                     XGraphics gfx = XGraphics.FromPdfPage(pag);
                                     XFont font = new XFont("Georgia", 25.0, XFontStyleEx.Bold);
-                                    XSize size = gfx.MeasureString(text42, font);
+                                    XSize size = gfx.MeasureString(watermark, font);
                                     gfx.TranslateTransform(pag.Width / 2, pag.Height / 2);
                                     gfx.RotateTransform(-Math.Atan(pag.Height / pag.Width) * 180 / Math.PI);
                                     gfx.TranslateTransform(-pag.Width / 2, -pag.Height / 2);
@@ -584,7 +584,7 @@ namespace PDFSMPro
                                     format.Alignment = XStringAlignment.Near;
                                     format.LineAlignment = XLineAlignment.Near;
                                     XBrush brush = new XSolidBrush(XColor.FromArgb(255, 0, 0, 0));
-                                    gfx.DrawString(text42, font, brush, new XPoint((pag.Width - size.Width) / 2, ((pag.Height - size.Height) / 2)), format);
+                                    gfx.DrawString(watermark, font, brush, new XPoint((pag.Width - size.Width) / 2, ((pag.Height - size.Height) / 2)), format);
                                 }
 
                                 if (checkBox3.Checked)
@@ -654,7 +654,7 @@ namespace PDFSMPro
                         {
                             chars = new char[1];
                             chars[0] = ',';
-                            pagelist = Convert.ToString("1-" + listView1.Items[fileno1].SubItems[2].Text).Split(chars);
+                            pagelist = ("1-" + listView1.Items[fileno1].SubItems[2].Text).Split(chars);
                         }
                     }
                     // `Import` mode is what lets pages of this document be added to another
