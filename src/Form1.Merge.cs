@@ -23,16 +23,16 @@ namespace PDFSMPro
                 this.progressBar1.Maximum = this.listView1.Items.Count;
                 PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
                 int num = 0;
-                foreach (string str in this.files)
+                foreach (string file in this.files)
                 {
-                    string str2 = null;
+                    string lowerPath = null;
                     // Files are told apart only by a case-insensitive "pdf" ending. Any other file
                     // is loaded as an image.
-                    str2 = str.ToLower();
-                    if (str2.EndsWith("pdf"))
+                    lowerPath = file.ToLower();
+                    if (lowerPath.EndsWith("pdf"))
                     {
                         // Import mode is needed so pages can be copied into another document.
-                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(str, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(file, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
                         // The metadata is written again for each PDF. The last write wins, and the
                         // values do not depend on the source file.
                         document.Info.Title = this.textBoxMTitle.Text;
@@ -57,7 +57,7 @@ namespace PDFSMPro
                         // an earlier page.
                         PdfSharp.Pdf.PdfPage page2 = document.AddPage();
                         PdfSharp.Drawing.XGraphics graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[num]);
-                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
+                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(file);
                         double width = 0.0;
                         double height = 0.0;
                         // 72 is the number of PDF points per inch. For example, 1200 px at
@@ -142,13 +142,13 @@ namespace PDFSMPro
                 this.progressBar1.Maximum = this.listView1.Items.Count;
                 PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
                 int num = 0;
-                foreach (string str in this.files)
+                foreach (string file in this.files)
                 {
-                    string str2 = null;
-                    str2 = str.ToLower();
-                    if (str2.EndsWith("pdf"))
+                    string lowerPath = null;
+                    lowerPath = file.ToLower();
+                    if (lowerPath.EndsWith("pdf"))
                     {
-                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(str, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(file, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
                         document.Info.Title = this.textBoxMTitle.Text;
                         document.Info.Author = this.textBoxMAuthor.Text;
                         document.Info.Subject = this.textBoxMSubject.Text;
@@ -177,7 +177,7 @@ namespace PDFSMPro
                     {
                         PdfSharp.Pdf.PdfPage page2 = document.AddPage();
                         PdfSharp.Drawing.XGraphics graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[num]);
-                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
+                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(file);
                         double width = 0.0;
                         double height = 0.0;
                         width = (image.PixelWidth * 72) / image.HorizontalResolution;
@@ -249,13 +249,13 @@ namespace PDFSMPro
                 this.progressBar1.Maximum = this.listView1.Items.Count;
                 PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
                 int num = 0;
-                foreach (string str in this.files)
+                foreach (string file in this.files)
                 {
-                    string str2 = null;
-                    str2 = str.ToLower();
-                    if (str2.EndsWith("pdf"))
+                    string lowerPath = null;
+                    lowerPath = file.ToLower();
+                    if (lowerPath.EndsWith("pdf"))
                     {
-                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(str, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+                        PdfSharp.Pdf.PdfDocument document2 = PdfSharp.Pdf.IO.PdfReader.Open(file, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
                         document.Info.Title = this.textBoxMTitle.Text;
                         document.Info.Author = this.textBoxMAuthor.Text;
                         document.Info.Subject = this.textBoxMSubject.Text;
@@ -277,7 +277,7 @@ namespace PDFSMPro
                     {
                         PdfSharp.Pdf.PdfPage page2 = document.AddPage();
                         PdfSharp.Drawing.XGraphics graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[num]);
-                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(str);
+                        PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(file);
                         double width = 0.0;
                         double height = 0.0;
                         width = (image.PixelWidth * 72) / image.HorizontalResolution;
@@ -354,16 +354,16 @@ namespace PDFSMPro
                 // pos counts the pages already in pdf, so pdf.Pages[pos] is the page just added
                 // for an image; every AddPage must be matched by pos++ to keep it in step.
                 int pos = 0;
-                foreach (String arry in files)
+                foreach (String file in files)
                 {
-                    String extension = null;
+                    String lowerPath = null;
                     // The check is case-insensitive and matches only the end of the path; anything
                     // not ending in "pdf" is loaded as an image.
-                    extension = arry.ToLower();
-                    if (extension.EndsWith("pdf"))
+                    lowerPath = file.ToLower();
+                    if (lowerPath.EndsWith("pdf"))
                     {
                         // Import mode is needed so pages can be copied into another document.
-                        PdfDocument pdf1 = PdfReader.Open(@arry, PdfDocumentOpenMode.Import);
+                        PdfDocument pdf1 = PdfReader.Open(file, PdfDocumentOpenMode.Import);
                         // The metadata is set again for each source PDF with the same text-box
                         // values; the result is the same as setting it once.
                         pdf.Info.Title = textBoxMTitle.Text;
@@ -389,7 +389,7 @@ namespace PDFSMPro
                         // enlarged, never shrunk, to fit it.
                         PdfPage oldpage1 = pdf.AddPage();
                         XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
-                        XImage image1 = XImage.FromFile(arry);
+                        XImage image1 = XImage.FromFile(file);
                         double iwidth1 = 0;
                         double iheight1 = 0;
                         // Converts pixels to points at 72 points per inch, e.g. 1200 px at 300 dpi
@@ -483,7 +483,7 @@ namespace PDFSMPro
                 // lop indexes listView1 in step with files, so both must hold the same entries in
                 // the same order.
                 int lop = 0;
-                foreach (String arry in files)
+                foreach (String file in files)
                 {
                     string[] a1;
                     // Page-list priority: the item's own text, then textBoxCustom, then "1-"
@@ -501,11 +501,11 @@ namespace PDFSMPro
                         {
                             a1 = ("1-" + listView1.Items[lop].SubItems[2].Text).Split(',');
                         }
-                    String extension = null;
-                    extension = arry.ToLower();
-                    if (extension.EndsWith("pdf"))
+                    String lowerPath = null;
+                    lowerPath = file.ToLower();
+                    if (lowerPath.EndsWith("pdf"))
                     {
-                        PdfDocument pdf1 = PdfReader.Open(@arry, PdfDocumentOpenMode.Import);
+                        PdfDocument pdf1 = PdfReader.Open(file, PdfDocumentOpenMode.Import);
                         pdf.Info.Title = textBoxMTitle.Text;
                         pdf.Info.Author = textBoxMAuthor.Text;
                         pdf.Info.Subject = textBoxMSubject.Text;
@@ -554,7 +554,7 @@ namespace PDFSMPro
                     {
                         PdfPage oldpage1 = pdf.AddPage();
                         XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
-                        XImage image1 = XImage.FromFile(arry);
+                        XImage image1 = XImage.FromFile(file);
                         double iwidth1 = 0;
                         double iheight1 = 0;
                         iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
@@ -628,13 +628,13 @@ namespace PDFSMPro
                 this.progressBar1.Maximum = this.listView1.Items.Count;
                 PdfDocument pdf = new PdfDocument();
                 int pos = 0;
-                foreach (String arry in files)
+                foreach (String file in files)
                 {
-                    String extension = null;
-                    extension = arry.ToLower();
-                    if (extension.EndsWith("pdf"))
+                    String lowerPath = null;
+                    lowerPath = file.ToLower();
+                    if (lowerPath.EndsWith("pdf"))
                     {
-                        PdfDocument pdf1 = PdfReader.Open(@arry, PdfDocumentOpenMode.Import);
+                        PdfDocument pdf1 = PdfReader.Open(file, PdfDocumentOpenMode.Import);
                         pdf.Info.Title = textBoxMTitle.Text;
                         pdf.Info.Author = textBoxMAuthor.Text;
                         pdf.Info.Subject = textBoxMSubject.Text;
@@ -665,7 +665,7 @@ namespace PDFSMPro
                     {
                         PdfPage oldpage1 = pdf.AddPage();
                         XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
-                        XImage image1 = XImage.FromFile(arry);
+                        XImage image1 = XImage.FromFile(file);
                         double iwidth1 = 0;
                         double iheight1 = 0;
                         iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
@@ -737,13 +737,13 @@ namespace PDFSMPro
                 this.progressBar1.Maximum = this.listView1.Items.Count;
                 PdfDocument pdf = new PdfDocument();
                 int pos = 0;
-                foreach (String arry in files)
+                foreach (String file in files)
                 {
-                    String extension = null;
-                    extension = arry.ToLower();
-                    if (extension.EndsWith("pdf"))
+                    String lowerPath = null;
+                    lowerPath = file.ToLower();
+                    if (lowerPath.EndsWith("pdf"))
                     {
-                        PdfDocument pdf1 = PdfReader.Open(@arry, PdfDocumentOpenMode.Import);
+                        PdfDocument pdf1 = PdfReader.Open(file, PdfDocumentOpenMode.Import);
                         pdf.Info.Title = textBoxMTitle.Text;
                         pdf.Info.Author = textBoxMAuthor.Text;
                         pdf.Info.Subject = textBoxMSubject.Text;
@@ -770,7 +770,7 @@ namespace PDFSMPro
                     {
                         PdfPage oldpage1 = pdf.AddPage();
                         XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
-                        XImage image1 = XImage.FromFile(arry);
+                        XImage image1 = XImage.FromFile(file);
                         double iwidth1 = 0;
                         double iheight1 = 0;
                         iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
