@@ -387,7 +387,7 @@ namespace PDFSMPro
                     {
                         // Each image gets a fresh page at the default size, which is only
                         // enlarged, never shrunk, to fit it.
-                        PdfPage oldpage1 = pdf.AddPage();
+                        PdfPage newPage = pdf.AddPage();
                         XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
                         XImage image1 = XImage.FromFile(file);
                         double iwidth1 = 0;
@@ -398,25 +398,25 @@ namespace PDFSMPro
                         iheight1 = (image1.PixelHeight * 72) / image1.VerticalResolution;
                         // Wider than the page but not taller: widen the page to the image and
                         // centre it vertically.
-                        if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
+                        if (iwidth1 > newPage.Width && iheight1 < newPage.Height)
                         {
-                            oldpage1.Width = iwidth1;
-                            gfx1.DrawImage(image1, 0, (oldpage1.Height - iheight1) / 2);
+                            newPage.Width = iwidth1;
+                            gfx1.DrawImage(image1, 0, (newPage.Height - iheight1) / 2);
                         }
-                        else if (iheight1 > oldpage1.Height && iwidth1 < oldpage1.Width)
+                        else if (iheight1 > newPage.Height && iwidth1 < newPage.Width)
                         {
-                            oldpage1.Height = iheight1;
-                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, 0);
+                            newPage.Height = iheight1;
+                            gfx1.DrawImage(image1, (newPage.Width - iwidth1) / 2, 0);
                         }
-                        else if (iwidth1 > oldpage1.Width && iheight1 > oldpage1.Height)
+                        else if (iwidth1 > newPage.Width && iheight1 > newPage.Height)
                         {
-                            oldpage1.Width = iwidth1;
-                            oldpage1.Height = iheight1;
+                            newPage.Width = iwidth1;
+                            newPage.Height = iheight1;
                             gfx1.DrawImage(image1, 0, 0);
                         }
                         else
                         {
-                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, ((oldpage1.Height - iheight1) / 2));
+                            gfx1.DrawImage(image1, (newPage.Width - iwidth1) / 2, ((newPage.Height - iheight1) / 2));
                         }
                         // The graphics must be released before another XGraphics is opened on the
                         // same page by the watermark pass.
@@ -552,32 +552,32 @@ namespace PDFSMPro
                     }
                     else
                     {
-                        PdfPage oldpage1 = pdf.AddPage();
+                        PdfPage newPage = pdf.AddPage();
                         XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
                         XImage image1 = XImage.FromFile(file);
                         double iwidth1 = 0;
                         double iheight1 = 0;
                         iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
                         iheight1 = (image1.PixelHeight * 72) / image1.VerticalResolution;
-                        if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
+                        if (iwidth1 > newPage.Width && iheight1 < newPage.Height)
                         {
-                            oldpage1.Width = iwidth1;
-                            gfx1.DrawImage(image1, 0, (oldpage1.Height - iheight1) / 2);
+                            newPage.Width = iwidth1;
+                            gfx1.DrawImage(image1, 0, (newPage.Height - iheight1) / 2);
                         }
-                        else if (iheight1 > oldpage1.Height && iwidth1 < oldpage1.Width)
+                        else if (iheight1 > newPage.Height && iwidth1 < newPage.Width)
                         {
-                            oldpage1.Height = iheight1;
-                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, 0);
+                            newPage.Height = iheight1;
+                            gfx1.DrawImage(image1, (newPage.Width - iwidth1) / 2, 0);
                         }
-                        else if (iwidth1 > oldpage1.Width && iheight1 > oldpage1.Height)
+                        else if (iwidth1 > newPage.Width && iheight1 > newPage.Height)
                         {
-                            oldpage1.Width = iwidth1;
-                            oldpage1.Height = iheight1;
+                            newPage.Width = iwidth1;
+                            newPage.Height = iheight1;
                             gfx1.DrawImage(image1, 0, 0);
                         }
                         else
                         {
-                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, ((oldpage1.Height - iheight1) / 2));
+                            gfx1.DrawImage(image1, (newPage.Width - iwidth1) / 2, ((newPage.Height - iheight1) / 2));
                         }
                         gfx1.Dispose();
                         image1.Dispose();
@@ -663,32 +663,32 @@ namespace PDFSMPro
                     }
                     else
                     {
-                        PdfPage oldpage1 = pdf.AddPage();
+                        PdfPage newPage = pdf.AddPage();
                         XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
                         XImage image1 = XImage.FromFile(file);
                         double iwidth1 = 0;
                         double iheight1 = 0;
                         iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
                         iheight1 = (image1.PixelHeight * 72) / image1.VerticalResolution;
-                        if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
+                        if (iwidth1 > newPage.Width && iheight1 < newPage.Height)
                         {
-                            oldpage1.Width = iwidth1;
-                            gfx1.DrawImage(image1, 0, (oldpage1.Height - iheight1) / 2);
+                            newPage.Width = iwidth1;
+                            gfx1.DrawImage(image1, 0, (newPage.Height - iheight1) / 2);
                         }
-                        else if (iheight1 > oldpage1.Height && iwidth1 < oldpage1.Width)
+                        else if (iheight1 > newPage.Height && iwidth1 < newPage.Width)
                         {
-                            oldpage1.Height = iheight1;
-                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, 0);
+                            newPage.Height = iheight1;
+                            gfx1.DrawImage(image1, (newPage.Width - iwidth1) / 2, 0);
                         }
-                        else if (iwidth1 > oldpage1.Width && iheight1 > oldpage1.Height)
+                        else if (iwidth1 > newPage.Width && iheight1 > newPage.Height)
                         {
-                            oldpage1.Width = iwidth1;
-                            oldpage1.Height = iheight1;
+                            newPage.Width = iwidth1;
+                            newPage.Height = iheight1;
                             gfx1.DrawImage(image1, 0, 0);
                         }
                         else
                         {
-                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, ((oldpage1.Height - iheight1) / 2));
+                            gfx1.DrawImage(image1, (newPage.Width - iwidth1) / 2, ((newPage.Height - iheight1) / 2));
                         }
                         gfx1.Dispose();
                         image1.Dispose();
@@ -768,32 +768,32 @@ namespace PDFSMPro
                     }
                     else
                     {
-                        PdfPage oldpage1 = pdf.AddPage();
+                        PdfPage newPage = pdf.AddPage();
                         XGraphics gfx1 = XGraphics.FromPdfPage(pdf.Pages[pos]);
                         XImage image1 = XImage.FromFile(file);
                         double iwidth1 = 0;
                         double iheight1 = 0;
                         iwidth1 = (image1.PixelWidth * 72) / image1.HorizontalResolution;
                         iheight1 = (image1.PixelHeight * 72) / image1.VerticalResolution;
-                        if (iwidth1 > oldpage1.Width && iheight1 < oldpage1.Height)
+                        if (iwidth1 > newPage.Width && iheight1 < newPage.Height)
                         {
-                            oldpage1.Width = iwidth1;
-                            gfx1.DrawImage(image1, 0, (oldpage1.Height - iheight1) / 2);
+                            newPage.Width = iwidth1;
+                            gfx1.DrawImage(image1, 0, (newPage.Height - iheight1) / 2);
                         }
-                        else if (iheight1 > oldpage1.Height && iwidth1 < oldpage1.Width)
+                        else if (iheight1 > newPage.Height && iwidth1 < newPage.Width)
                         {
-                            oldpage1.Height = iheight1;
-                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, 0);
+                            newPage.Height = iheight1;
+                            gfx1.DrawImage(image1, (newPage.Width - iwidth1) / 2, 0);
                         }
-                        else if (iwidth1 > oldpage1.Width && iheight1 > oldpage1.Height)
+                        else if (iwidth1 > newPage.Width && iheight1 > newPage.Height)
                         {
-                            oldpage1.Width = iwidth1;
-                            oldpage1.Height = iheight1;
+                            newPage.Width = iwidth1;
+                            newPage.Height = iheight1;
                             gfx1.DrawImage(image1, 0, 0);
                         }
                         else
                         {
-                            gfx1.DrawImage(image1, (oldpage1.Width - iwidth1) / 2, ((oldpage1.Height - iheight1) / 2));
+                            gfx1.DrawImage(image1, (newPage.Width - iwidth1) / 2, ((newPage.Height - iheight1) / 2));
                         }
                         gfx1.Dispose();
                         image1.Dispose();

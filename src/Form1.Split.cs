@@ -24,10 +24,10 @@ namespace PDFSMPro
                 progressBar1.Visible = true;
                 this.progressBar1.Minimum = 0;
                 this.progressBar1.Maximum = this.listView1.Items.Count; 
-                foreach (String spt in files)
+                foreach (String file in files)
                 {
-                    PdfDocument pdf = PdfReader.Open(@spt, PdfDocumentOpenMode.Import);
-                    String name = Path.GetFileNameWithoutExtension(@spt);
+                    PdfDocument pdf = PdfReader.Open(file, PdfDocumentOpenMode.Import);
+                    String name = Path.GetFileNameWithoutExtension(file);
                     int i = 0;
                     // j is the zero-based first page of each part; with AR = 5 and 12 pages, parts
                     // start at 0, 5 and 10, and the last holds only two pages.
